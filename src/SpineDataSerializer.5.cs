@@ -44,7 +44,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                         SubItemToken tok = ProtoReader.StartSubItem(source);
                         // HasSubValue reports false at the end of the packed block. An empty
                         // packed block therefore adds nothing.
-                        while (ProtoReader.HasSubValue(WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
                             newList.Add(source.ReadInt32());
                         ProtoReader.EndSubItem(tok, source);
                     }
@@ -141,7 +141,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                     }
                     else {
                         SubItemToken tok = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
                             newList4.Add(source.ReadInt32());
                         ProtoReader.EndSubItem(tok, source);
                     }
@@ -247,7 +247,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                     }
                     else {
                         SubItemToken tok = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
                             newList5.Add(source.ReadInt32());
                         ProtoReader.EndSubItem(tok, source);
                     }

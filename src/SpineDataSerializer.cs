@@ -109,7 +109,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                   ProtoBuf.SubItemToken num11 = ProtoReader.StartSubItem(source);
                   // Each element is always read into a fresh object, never merged into an existing
                   // element.
-                  BoneData tmp8 = Read(null, source);
+                  BoneData tmp8 = Read((BoneData)null, source);
                   ProtoReader.EndSubItem(num11, source);
                   tmp9.Add(tmp8);
                  } while(source.TryReadFieldHeader(num14));
@@ -124,7 +124,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                  int num14 = source.FieldNumber;
                  do {
                   ProtoBuf.SubItemToken num12 = ProtoReader.StartSubItem(source);
-                  SlotData tmp2 = Read(null, source);
+                  SlotData tmp2 = Read((SlotData)null, source);
                   ProtoReader.EndSubItem(num12, source);
                   tmp0.Add(tmp2);
                  } while(source.TryReadFieldHeader(num14));
@@ -139,7 +139,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                  int num14 = source.FieldNumber;
                  do {
                   ProtoBuf.SubItemToken num13 = ProtoReader.StartSubItem(source);
-                  Skin tmp5 = Read(null, source);
+                  Skin tmp5 = Read((Skin)null, source);
                   ProtoReader.EndSubItem(num13, source);
                   tmp3.Add(tmp5);
                  } while(source.TryReadFieldHeader(num14));
@@ -167,7 +167,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                  int num14 = source.FieldNumber;
                  do {
                   ProtoBuf.SubItemToken num15 = ProtoReader.StartSubItem(source);
-                  EventData tmp16 = Read(null, source);
+                  EventData tmp16 = Read((EventData)null, source);
                   ProtoReader.EndSubItem(num15, source);
                   tmp12.Add(tmp16);
                  } while(source.TryReadFieldHeader(num14));
@@ -182,7 +182,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                  int num14 = source.FieldNumber;
                  do {
                   ProtoBuf.SubItemToken num16 = ProtoReader.StartSubItem(source);
-                  Animation tmp17 = Read(null, source);
+                  Animation tmp17 = Read((Animation)null, source);
                   ProtoReader.EndSubItem(num16, source);
                   tmp18.Add(tmp17);
                  } while(source.TryReadFieldHeader(num14));
@@ -227,7 +227,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                  int num4 = source.FieldNumber;
                  do {
                   ProtoBuf.SubItemToken num5 = ProtoReader.StartSubItem(source);
-                  Timeline tmp1 = Read(null, source);
+                  Timeline tmp1 = Read((Timeline)null, source);
                   ProtoReader.EndSubItem(num5, source);
                   tmp2.Add(tmp1);
                  } while(source.TryReadFieldHeader(num4));
@@ -411,7 +411,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                  int num28 = source.FieldNumber;
                  do {
                   ProtoBuf.SubItemToken num25 = ProtoReader.StartSubItem(source);
-                  NestedIntContainer tmp21 = Read(null, source);
+                  NestedIntContainer tmp21 = Read((NestedIntContainer)null, source);
                   ProtoReader.EndSubItem(num25, source);
                   tmp26.Add(tmp21);
                  } while(source.TryReadFieldHeader(num28));
@@ -476,7 +476,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                  int num38 = source.FieldNumber;
                  do {
                   ProtoBuf.SubItemToken num35 = ProtoReader.StartSubItem(source);
-                  Event tmp31 = Read(null, source);
+                  Event tmp31 = Read((Event)null, source);
                   ProtoReader.EndSubItem(num35, source);
                   tmp36.Add(tmp31);
                  } while(source.TryReadFieldHeader(num38));
