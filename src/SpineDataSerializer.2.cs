@@ -55,15 +55,15 @@ public sealed partial class SpineDataSerializer : TypeModel
                 case 3:
                     Dictionary<int, string> original = timeline.attachmentNamesDictionary;
                     Dictionary<int, string> names = original ?? new Dictionary<int, string>();
-                    // Consecutive field-3 entries are read in one pass. Adding through ICollection
-                    // throws on a duplicate key rather than overwriting it.
+                    // Consecutive field-3 entries are read in one pass. A key the dictionary
+                    // already holds takes the value read, so the last entry for a key wins.
                     int fieldNumber = reader.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(reader);
                         KeyValuePair<int, string> entry = Read(default(KeyValuePair<int, string>), reader);
                         ProtoReader.EndSubItem(token, reader);
-                        ((ICollection<KeyValuePair<int, string>>)names).Add(entry);
+                        names[entry.Key] = entry.Value;
                     } while (reader.TryReadFieldHeader(fieldNumber));
                     // An existing dictionary is appended to in place. A new one is assigned only
                     // when none was present.
@@ -139,13 +139,15 @@ public sealed partial class SpineDataSerializer : TypeModel
                     break;
                 // Subtype payloads sit under the 2xx fields of the CurveTimeline message. If an
                 // instance of another type already exists, Merge copies it into a fresh subtype
-                // instance before the nested payload is read into that instance.
+                // instance before the nested payload is read into that instance. An instance of a
+                // sibling kind is not merged, since it would write its own 2xx field again and
+                // recurse without end; the fresh instance replaces it.
                 case 202:
                     if (timeline != null && !(timeline is Spine.RotateTimeline))
                     {
                         Spine.RotateTimeline created = new Spine.RotateTimeline();
                         ProtoReader.NoteObject(created, reader);
-                        timeline = (Spine.CurveTimeline)ProtoReader.Merge(reader, timeline, created);
+                        timeline = timeline.GetType().IsInstanceOfType(created) ? (Spine.CurveTimeline)ProtoReader.Merge(reader, timeline, created) : created;
                     }
                     // When timeline is still null, the cast yields null and the nested Read
                     // creates the subtype itself.
@@ -159,7 +161,7 @@ public sealed partial class SpineDataSerializer : TypeModel
                     {
                         Spine.TranslateTimeline created = new Spine.TranslateTimeline();
                         ProtoReader.NoteObject(created, reader);
-                        timeline = (Spine.CurveTimeline)ProtoReader.Merge(reader, timeline, created);
+                        timeline = timeline.GetType().IsInstanceOfType(created) ? (Spine.CurveTimeline)ProtoReader.Merge(reader, timeline, created) : created;
                     }
                     Spine.TranslateTimeline translate = (Spine.TranslateTimeline)timeline;
                     token = ProtoReader.StartSubItem(reader);
@@ -171,7 +173,7 @@ public sealed partial class SpineDataSerializer : TypeModel
                     {
                         Spine.ColorTimeline created = new Spine.ColorTimeline();
                         ProtoReader.NoteObject(created, reader);
-                        timeline = (Spine.CurveTimeline)ProtoReader.Merge(reader, timeline, created);
+                        timeline = timeline.GetType().IsInstanceOfType(created) ? (Spine.CurveTimeline)ProtoReader.Merge(reader, timeline, created) : created;
                     }
                     Spine.ColorTimeline color = (Spine.ColorTimeline)timeline;
                     token = ProtoReader.StartSubItem(reader);
@@ -183,7 +185,7 @@ public sealed partial class SpineDataSerializer : TypeModel
                     {
                         Spine.FFDTimeline created = new Spine.FFDTimeline();
                         ProtoReader.NoteObject(created, reader);
-                        timeline = (Spine.CurveTimeline)ProtoReader.Merge(reader, timeline, created);
+                        timeline = timeline.GetType().IsInstanceOfType(created) ? (Spine.CurveTimeline)ProtoReader.Merge(reader, timeline, created) : created;
                     }
                     Spine.FFDTimeline ffd = (Spine.FFDTimeline)timeline;
                     token = ProtoReader.StartSubItem(reader);

@@ -92,13 +92,16 @@ public sealed partial class SpineDataSerializer : TypeModel {
                                 // If an instance already exists but is another kind, a new object
                                 // of the wire's kind is created, registered with NoteObject so
                                 // later references resolve to it, and given the existing state
-                                // through Merge. If the instance is null, the subtype Read below
-                                // receives null and creates the object itself.
+                                // through Merge. Only a base of the new kind is merged: an object
+                                // of a sibling kind would write its own subtype field again and
+                                // recurse without end, so the new object replaces it. If the
+                                // instance is null, the subtype Read below receives null and
+                                // creates the object itself.
                                 if (((object) attachment) != null) {
                                     if (!(((object) attachment) is global::Spine.SkinnedMeshAttachment)) {
                                         global::Spine.SkinnedMeshAttachment newSkinnedMesh = new global::Spine.SkinnedMeshAttachment();
                                         ProtoReader.NoteObject(newSkinnedMesh, reader);
-                                        attachment = (global::Spine.Attachment) ProtoReader.Merge(reader, attachment, newSkinnedMesh);
+                                        attachment = ((object) attachment).GetType().IsInstanceOfType(newSkinnedMesh) ? (global::Spine.Attachment) ProtoReader.Merge(reader, attachment, newSkinnedMesh) : newSkinnedMesh;
                                     }
                                 }
                                 // The cast always succeeds here: the instance is either null,
@@ -116,7 +119,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                                 if (!(((object) attachment) is global::Spine.RegionAttachment)) {
                                     global::Spine.RegionAttachment newRegion = new global::Spine.RegionAttachment();
                                     ProtoReader.NoteObject(newRegion, reader);
-                                    attachment = (global::Spine.Attachment) ProtoReader.Merge(reader, attachment, newRegion);
+                                    attachment = ((object) attachment).GetType().IsInstanceOfType(newRegion) ? (global::Spine.Attachment) ProtoReader.Merge(reader, attachment, newRegion) : newRegion;
                                 }
                             }
                             region = (global::Spine.RegionAttachment) attachment;
@@ -130,7 +133,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                             if (!(((object) attachment) is global::Spine.MeshAttachment)) {
                                 global::Spine.MeshAttachment newMesh = new global::Spine.MeshAttachment();
                                 ProtoReader.NoteObject(newMesh, reader);
-                                attachment = (global::Spine.Attachment) ProtoReader.Merge(reader, attachment, newMesh);
+                                attachment = ((object) attachment).GetType().IsInstanceOfType(newMesh) ? (global::Spine.Attachment) ProtoReader.Merge(reader, attachment, newMesh) : newMesh;
                             }
                         }
                         mesh = (global::Spine.MeshAttachment) attachment;
@@ -144,7 +147,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                         if (!(((object) attachment) is global::Spine.BoundingBoxAttachment)) {
                             global::Spine.BoundingBoxAttachment newBoundingBox = new global::Spine.BoundingBoxAttachment();
                             ProtoReader.NoteObject(newBoundingBox, reader);
-                            attachment = (global::Spine.Attachment) ProtoReader.Merge(reader, attachment, newBoundingBox);
+                            attachment = ((object) attachment).GetType().IsInstanceOfType(newBoundingBox) ? (global::Spine.Attachment) ProtoReader.Merge(reader, attachment, newBoundingBox) : newBoundingBox;
                         }
                     }
                     boundingBox = (global::Spine.BoundingBoxAttachment) attachment;

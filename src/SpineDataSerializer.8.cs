@@ -287,8 +287,9 @@ public sealed partial class SpineDataSerializer : global::ProtoBuf.Meta.TypeMode
                     global::ProtoBuf.ProtoReader.NoteObject(objCreate, source);
                     obj = objCreate;
                 }
-                // If the Skin already holds a dictionary, entries are added to it in place. Only a
-                // freshly created dictionary is assigned back to the field.
+                // If the Skin already holds a dictionary, entries are added to it in place, and an
+                // entry whose key it already holds replaces that attachment. Only a freshly created
+                // dictionary is assigned back to the field.
                 global::System.Collections.Generic.Dictionary<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment> objattachments_hintValue = obj.attachments;
                 global::System.Collections.Generic.Dictionary<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment> objattachments = objattachments_hintValue;
                 if (objattachments == null)
@@ -304,7 +305,7 @@ public sealed partial class SpineDataSerializer : global::ProtoBuf.Meta.TypeMode
                     global::ProtoBuf.SubItemToken scratchSubItemToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
                     hintValue = global::SpineDataSerializer.Read(hintValue, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(scratchSubItemToken, source);
-                    ((global::System.Collections.Generic.ICollection<global::System.Collections.Generic.KeyValuePair<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment>>)objattachments).Add(hintValue);
+                    objattachments[hintValue.Key] = hintValue.Value;
                 } while (source.TryReadFieldHeader(objattachments_hintKey));
                 // Equal references mean the existing dictionary was filled in place, so nothing
                 // needs assigning. A non-null result means a new dictionary was created and must

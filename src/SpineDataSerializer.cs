@@ -323,8 +323,10 @@ public sealed partial class SpineDataSerializer : TypeModel {
                 {
                     // The caller's instance is of another subtype. A fresh AttachmentTimeline is
                     // registered with the reader, and Merge carries the existing data across into
-                    // it before the wrapped fields are read.
-                    if(instance != null && !(instance is AttachmentTimeline)) { AttachmentTimeline created = new AttachmentTimeline(); ProtoReader.NoteObject(created, source); instance = (Timeline)ProtoReader.Merge(source, instance, created); }
+                    // it before the wrapped fields are read. Only a base of the new kind is
+                    // merged: an instance of a sibling kind would write its own wrapper tag again
+                    // and recurse without end, so the fresh instance replaces it.
+                    if(instance != null && !(instance is AttachmentTimeline)) { AttachmentTimeline created = new AttachmentTimeline(); ProtoReader.NoteObject(created, source); instance = instance.GetType().IsInstanceOfType(created) ? (Timeline)ProtoReader.Merge(source, instance, created) : created; }
                     ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                     instance = Read((AttachmentTimeline)instance, source);
                     ProtoReader.EndSubItem(token, source);
@@ -332,7 +334,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                 continue;
             case 207:
                 {
-                    if(instance != null && !(instance is EventTimeline)) { EventTimeline created = new EventTimeline(); ProtoReader.NoteObject(created, source); instance = (Timeline)ProtoReader.Merge(source, instance, created); }
+                    if(instance != null && !(instance is EventTimeline)) { EventTimeline created = new EventTimeline(); ProtoReader.NoteObject(created, source); instance = instance.GetType().IsInstanceOfType(created) ? (Timeline)ProtoReader.Merge(source, instance, created) : created; }
                     ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                     instance = Read((EventTimeline)instance, source);
                     ProtoReader.EndSubItem(token, source);
@@ -340,7 +342,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                 continue;
             case 208:
                 {
-                    if(instance != null && !(instance is DrawOrderTimeline)) { DrawOrderTimeline created = new DrawOrderTimeline(); ProtoReader.NoteObject(created, source); instance = (Timeline)ProtoReader.Merge(source, instance, created); }
+                    if(instance != null && !(instance is DrawOrderTimeline)) { DrawOrderTimeline created = new DrawOrderTimeline(); ProtoReader.NoteObject(created, source); instance = instance.GetType().IsInstanceOfType(created) ? (Timeline)ProtoReader.Merge(source, instance, created) : created; }
                     ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                     instance = Read((DrawOrderTimeline)instance, source);
                     ProtoReader.EndSubItem(token, source);

@@ -157,6 +157,11 @@ namespace SpineDataSerializerTests
             ScaleTimeline scale = Assert.IsType<ScaleTimeline>(Load(Save(new ScaleTimeline { frames = new float[] { 3 } }), translate, typeof(Timeline)));
             Assert.Equal(4, scale.boneIndex);
             Assert.Equal(new float[] { 1, 2, 3 }, scale.frames);
+
+            // An instance of a sibling kind is replaced by the stream's kind.
+            Assert.Equal(new float[] { 1 }, Assert.IsType<MeshAttachment>(Load(Save(new MeshAttachment { vertices = new float[] { 1 } }), new RegionAttachment { x = 1 }, typeof(Attachment))).vertices);
+            Assert.Equal(2, Assert.IsType<RotateTimeline>(Load(Save(new RotateTimeline { boneIndex = 2 }), new ColorTimeline { slotIndex = 1 }, typeof(Timeline))).boneIndex);
+            Assert.IsType<EventTimeline>(Load(Save(new EventTimeline()), new DrawOrderTimeline(), typeof(Timeline)));
         }
 
         [Fact]

@@ -46,6 +46,14 @@ namespace SpineDataSerializerTests
             AttachmentTimeline timeline = new AttachmentTimeline { attachmentNamesDictionary = new Dictionary<int, string> { { 0, "open" } } };
             Load(Save(new AttachmentTimeline { attachmentNamesDictionary = new Dictionary<int, string> { { 1, "shut" } } }), timeline, typeof(Timeline));
             Assert.Equal(new Dictionary<int, string> { { 0, "open" }, { 1, "shut" } }, timeline.attachmentNamesDictionary);
+
+            // A key the dictionary already holds takes the stream's entry.
+            Load(Save(new AttachmentTimeline { attachmentNamesDictionary = new Dictionary<int, string> { { 0, "half" } } }), timeline, typeof(Timeline));
+            Assert.Equal(new Dictionary<int, string> { { 0, "half" }, { 1, "shut" } }, timeline.attachmentNamesDictionary);
+            KeyValuePair<int, string> hand = new KeyValuePair<int, string>(0, "hand");
+            Skin skin = new Skin { attachments = new Dictionary<KeyValuePair<int, string>, Attachment> { { hand, new RegionAttachment { Name = "old" } } } };
+            Load(Save(new Skin { attachments = new Dictionary<KeyValuePair<int, string>, Attachment> { { hand, new BoundingBoxAttachment { Name = "new" } } } }), skin, typeof(Skin));
+            Assert.Equal("new", Assert.IsType<BoundingBoxAttachment>(Assert.Single(skin.attachments).Value).Name);
         }
     }
 }
