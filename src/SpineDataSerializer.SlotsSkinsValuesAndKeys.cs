@@ -1202,7 +1202,7 @@ public sealed partial class SpineDataSerializer : global::ProtoBuf.Meta.TypeMode
         }
         case 25:
         {
-            return global::SpineDataSerializer._25(value, source);
+            return global::SpineDataSerializer.ReadBoxedKeyValuePair(value, source);
         }
         case 26:
         {
@@ -1210,19 +1210,19 @@ public sealed partial class SpineDataSerializer : global::ProtoBuf.Meta.TypeMode
         }
         case 27:
         {
-            return global::SpineDataSerializer._27(value, source);
+            return global::SpineDataSerializer.ReadBoxedFormat(value, source);
         }
         case 28:
         {
-            return global::SpineDataSerializer._28(value, source);
+            return global::SpineDataSerializer.ReadBoxedTextureFilter(value, source);
         }
         case 29:
         {
-            return global::SpineDataSerializer._29(value, source);
+            return global::SpineDataSerializer.ReadBoxedTextureWrap(value, source);
         }
         case 30:
         {
-            return global::SpineDataSerializer._30(value, source);
+            return global::SpineDataSerializer.ReadBoxedSkinEntry(value, source);
         }
         // An unknown key yields null instead of throwing.
         default:
@@ -1235,7 +1235,7 @@ public sealed partial class SpineDataSerializer : global::ProtoBuf.Meta.TypeMode
     /// Unboxing null to a struct would throw, so a null value starts from default(KeyValuePair),
     /// which is (0, null).
     /// </summary>
-    internal static global::System.Object _25(object value, global::ProtoBuf.ProtoReader source)
+    internal static global::System.Object ReadBoxedKeyValuePair(object value, global::ProtoBuf.ProtoReader source)
     {
         return value == null ? global::SpineDataSerializer.Read(default(global::System.Collections.Generic.KeyValuePair<int, string>), source) : global::SpineDataSerializer.Read((global::System.Collections.Generic.KeyValuePair<int, string>)value, source);
     }
@@ -1243,21 +1243,21 @@ public sealed partial class SpineDataSerializer : global::ProtoBuf.Meta.TypeMode
     /// A null value starts from default(Format). The read still overwrites it with the value from
     /// the stream or throws.
     /// </summary>
-    internal static global::System.Object _27(object value, global::ProtoBuf.ProtoReader source)
+    internal static global::System.Object ReadBoxedFormat(object value, global::ProtoBuf.ProtoReader source)
     {
         return value == null ? global::SpineDataSerializer.Read(default(global::Spine.Format), source) : global::SpineDataSerializer.Read((global::Spine.Format)value, source);
     }
     /// <summary>
     /// Null means no existing value, so default(TextureFilter) is used as the starting point.
     /// </summary>
-    internal static global::System.Object _28(object value, global::ProtoBuf.ProtoReader source)
+    internal static global::System.Object ReadBoxedTextureFilter(object value, global::ProtoBuf.ProtoReader source)
     {
         return value == null ? global::SpineDataSerializer.Read(default(global::Spine.TextureFilter), source) : global::SpineDataSerializer.Read((global::Spine.TextureFilter)value, source);
     }
     /// <summary>
     /// Null means no existing value, so default(TextureWrap) is used as the starting point.
     /// </summary>
-    internal static global::System.Object _29(object value, global::ProtoBuf.ProtoReader source)
+    internal static global::System.Object ReadBoxedTextureWrap(object value, global::ProtoBuf.ProtoReader source)
     {
         return value == null ? global::SpineDataSerializer.Read(default(global::Spine.TextureWrap), source) : global::SpineDataSerializer.Read((global::Spine.TextureWrap)value, source);
     }
@@ -1265,7 +1265,7 @@ public sealed partial class SpineDataSerializer : global::ProtoBuf.Meta.TypeMode
     /// Null starts from a default pair with key (0, null) and no attachment. Fields present in the
     /// stream then replace those parts.
     /// </summary>
-    internal static global::System.Object _30(object value, global::ProtoBuf.ProtoReader source)
+    internal static global::System.Object ReadBoxedSkinEntry(object value, global::ProtoBuf.ProtoReader source)
     {
         return value == null ? global::SpineDataSerializer.Read(default(global::System.Collections.Generic.KeyValuePair<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment>), source) : global::SpineDataSerializer.Read((global::System.Collections.Generic.KeyValuePair<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment>)value, source);
     }
