@@ -46,37 +46,37 @@ public sealed partial class SpineDataSerializer : TypeModel {
     private static void Write(SkeletonData instance, ProtoWriter dest) {
         // Only the exact type is written. A subclass would lose its extra fields and could not be
         // recreated on read, so it throws instead.
-        if((object)instance.GetType()!=typeof(SkeletonData)) TypeModel.ThrowUnexpectedSubtype(typeof(SkeletonData), instance.GetType());
-        string tmpField8;
+        if(instance.GetType()!=typeof(SkeletonData)) TypeModel.ThrowUnexpectedSubtype(typeof(SkeletonData), instance.GetType());
+        string name;
         // A null name is omitted entirely. On read an absent field leaves the existing value
         // unchanged.
-        do { tmpField8 = instance.name; if(tmpField8 == null) break; ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoWriter.WriteString(tmpField8, dest); } while(false);
+        do { name = instance.name; if(name == null) break; ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(name, dest); } while(false);
         // Each list element is written as its own field 2, in list order. The reader relies on
         // that order and on consecutive repeats being grouped. A null list writes nothing, and an
         // empty list also writes nothing, so both read back as the instance's default.
-        List<BoneData> tmpField7; do { tmpField7 = instance.bones; if(tmpField7 == null) break; List<BoneData>.Enumerator en = tmpField7.GetEnumerator();
+        List<BoneData> bones; do { bones = instance.bones; if(bones == null) break; List<BoneData>.Enumerator en = bones.GetEnumerator();
         while(en.MoveNext()) { ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
             ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(en.Current, dest);
             Write(en.Current, dest); ProtoWriter.EndSubItem(token, dest); }} while(false);
-        List<SlotData> tmpField0; do { tmpField0 = instance.slots; if(tmpField0 == null) break; List<SlotData>.Enumerator en = tmpField0.GetEnumerator();
+        List<SlotData> slots; do { slots = instance.slots; if(slots == null) break; List<SlotData>.Enumerator en = slots.GetEnumerator();
         while(en.MoveNext()) { ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
             ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(en.Current, dest);
             Write(en.Current, dest); ProtoWriter.EndSubItem(token, dest); }} while(false);
-        List<Skin> tmpField; do { tmpField = instance.skins; if(tmpField == null) break; List<Skin>.Enumerator en = tmpField.GetEnumerator();
+        List<Skin> skins; do { skins = instance.skins; if(skins == null) break; List<Skin>.Enumerator en = skins.GetEnumerator();
         while(en.MoveNext()) { ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
             ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(en.Current, dest);
             Write(en.Current, dest); ProtoWriter.EndSubItem(token, dest); }} while(false);
         // defaultSkin is a single nested message, not a repeated field. If it is null, the field
         // is simply absent.
-        Skin tmpField1; do { tmpField1 = instance.defaultSkin; if(tmpField1 == null) break; ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(tmpField1, dest);
-            Write(tmpField1, dest); ProtoWriter.EndSubItem(token, dest); } while(false);
-        List<EventData> tmpField2; do { tmpField2 = instance.events; if(tmpField2 == null) break; List<EventData>.Enumerator en = tmpField2.GetEnumerator();
+        Skin defaultSkin; do { defaultSkin = instance.defaultSkin; if(defaultSkin == null) break; ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+            ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(defaultSkin, dest);
+            Write(defaultSkin, dest); ProtoWriter.EndSubItem(token, dest); } while(false);
+        List<EventData> events; do { events = instance.events; if(events == null) break; List<EventData>.Enumerator en = events.GetEnumerator();
         while(en.MoveNext()) { ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
             ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(en.Current, dest);
             Write(en.Current, dest); ProtoWriter.EndSubItem(token, dest); }} while(false);
-        List<Animation> tmpField3; do { tmpField3 = instance.animations; if(tmpField3 == null) break; List<Animation>.Enumerator en = tmpField3.GetEnumerator();
+        List<Animation> animations; do { animations = instance.animations; if(animations == null) break; List<Animation>.Enumerator en = animations.GetEnumerator();
         while(en.MoveNext()) { ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
             ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(en.Current, dest);
             Write(en.Current, dest); ProtoWriter.EndSubItem(token, dest); }} while(false);
@@ -89,174 +89,173 @@ public sealed partial class SpineDataSerializer : TypeModel {
                  // The object is created lazily on the first field and registered with NoteObject
                  // before its contents are read, so the reader's object tracking sees it before
                  // any nested items.
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
-                 string tmp7 = source.ReadString();
-                 if(tmp7!=null) instance.name=tmp7;
+                 if(instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
+                 string name = source.ReadString();
+                 if(name!=null) instance.name=name;
                 }
                 continue;
             case 2:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
+                 if(instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
                  // The existing list is reused and extended. A new list is assigned back only when
                  // none existed, which the reference comparison below detects.
-                 List<BoneData> tmp9 = instance.bones, tmp10 = tmp9;
-                 if(tmp9==null) tmp9=new List<BoneData>();
+                 List<BoneData> bones = instance.bones, original = bones;
+                 if(bones==null) bones=new List<BoneData>();
                  // Consecutive repeats of this field number are consumed in one pass.
                  // TryReadFieldHeader stops at the first different field, and that field is then
                  // handled by the outer loop.
-                 int num14 = source.FieldNumber;
+                 int field = source.FieldNumber;
                  do {
-                  ProtoBuf.SubItemToken num11 = ProtoReader.StartSubItem(source);
+                  ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                   // Each element is always read into a fresh object, never merged into an existing
                   // element.
-                  BoneData tmp8 = Read((BoneData)null, source);
-                  ProtoReader.EndSubItem(num11, source);
-                  tmp9.Add(tmp8);
-                 } while(source.TryReadFieldHeader(num14));
-                 if((object)tmp9 != (object)tmp10) instance.bones=tmp9;
+                  BoneData item = Read((BoneData)null, source);
+                  ProtoReader.EndSubItem(token, source);
+                  bones.Add(item);
+                 } while(source.TryReadFieldHeader(field));
+                 if(bones != original) instance.bones=bones;
                 }
                 continue;
             case 3:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
-                 List<SlotData> tmp0 = instance.slots, tmp1 = tmp0;
-                 if(tmp0==null) tmp0=new List<SlotData>();
-                 int num14 = source.FieldNumber;
+                 if(instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
+                 List<SlotData> slots = instance.slots, original = slots;
+                 if(slots==null) slots=new List<SlotData>();
+                 int field = source.FieldNumber;
                  do {
-                  ProtoBuf.SubItemToken num12 = ProtoReader.StartSubItem(source);
-                  SlotData tmp2 = Read((SlotData)null, source);
-                  ProtoReader.EndSubItem(num12, source);
-                  tmp0.Add(tmp2);
-                 } while(source.TryReadFieldHeader(num14));
-                 if((object)tmp0 != (object)tmp1) instance.slots=tmp0;
+                  ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+                  SlotData item = Read((SlotData)null, source);
+                  ProtoReader.EndSubItem(token, source);
+                  slots.Add(item);
+                 } while(source.TryReadFieldHeader(field));
+                 if(slots != original) instance.slots=slots;
                 }
                 continue;
             case 4:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
-                 List<Skin> tmp3 = instance.skins, tmp4 = tmp3;
-                 if(tmp3==null) tmp3=new List<Skin>();
-                 int num14 = source.FieldNumber;
+                 if(instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
+                 List<Skin> skins = instance.skins, original = skins;
+                 if(skins==null) skins=new List<Skin>();
+                 int field = source.FieldNumber;
                  do {
-                  ProtoBuf.SubItemToken num13 = ProtoReader.StartSubItem(source);
-                  Skin tmp5 = Read((Skin)null, source);
-                  ProtoReader.EndSubItem(num13, source);
-                  tmp3.Add(tmp5);
-                 } while(source.TryReadFieldHeader(num14));
-                 if((object)tmp3 != (object)tmp4) instance.skins=tmp3;
+                  ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+                  Skin item = Read((Skin)null, source);
+                  ProtoReader.EndSubItem(token, source);
+                  skins.Add(item);
+                 } while(source.TryReadFieldHeader(field));
+                 if(skins != original) instance.skins=skins;
                 }
                 continue;
             case 5:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
+                 if(instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
                  ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                  Skin old = instance.defaultSkin;
                  // Unlike list elements, the default skin is read into the existing instance when
                  // there is one, so repeated field 5 entries merge rather than replace.
-                 Skin tmp6 = Read(old, source);
+                 Skin skin = Read(old, source);
                  ProtoReader.EndSubItem(token, source);
                  // A null result leaves the current default skin untouched.
-                 if((object)tmp6 != (object)null) instance.defaultSkin=tmp6;
+                 if(skin != null) instance.defaultSkin=skin;
                 }
                 continue;
             case 6:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
-                 List<EventData> tmp12 = instance.events, tmp13 = tmp12;
-                 if(tmp12==null) tmp12=new List<EventData>();
-                 int num14 = source.FieldNumber;
+                 if(instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
+                 List<EventData> events = instance.events, original = events;
+                 if(events==null) events=new List<EventData>();
+                 int field = source.FieldNumber;
                  do {
-                  ProtoBuf.SubItemToken num15 = ProtoReader.StartSubItem(source);
-                  EventData tmp16 = Read((EventData)null, source);
-                  ProtoReader.EndSubItem(num15, source);
-                  tmp12.Add(tmp16);
-                 } while(source.TryReadFieldHeader(num14));
-                 if((object)tmp12 != (object)tmp13) instance.events=tmp12;
+                  ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+                  EventData item = Read((EventData)null, source);
+                  ProtoReader.EndSubItem(token, source);
+                  events.Add(item);
+                 } while(source.TryReadFieldHeader(field));
+                 if(events != original) instance.events=events;
                 }
                 continue;
             case 7:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
-                 List<Animation> tmp18 = instance.animations, tmp19 = tmp18;
-                 if(tmp18==null) tmp18=new List<Animation>();
-                 int num14 = source.FieldNumber;
+                 if(instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
+                 List<Animation> animations = instance.animations, original = animations;
+                 if(animations==null) animations=new List<Animation>();
+                 int field = source.FieldNumber;
                  do {
-                  ProtoBuf.SubItemToken num16 = ProtoReader.StartSubItem(source);
-                  Animation tmp17 = Read((Animation)null, source);
-                  ProtoReader.EndSubItem(num16, source);
-                  tmp18.Add(tmp17);
-                 } while(source.TryReadFieldHeader(num14));
-                 if((object)tmp18 != (object)tmp19) instance.animations=tmp18;
+                  ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+                  Animation item = Read((Animation)null, source);
+                  ProtoReader.EndSubItem(token, source);
+                  animations.Add(item);
+                 } while(source.TryReadFieldHeader(field));
+                 if(animations != original) instance.animations=animations;
                 }
                 continue;
             default:
              {
               // Unknown fields are skipped for forward compatibility, but they still force
               // creation, so a message made only of unknown fields yields a non-null object.
-              if((object)instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
+              if(instance==null) ProtoReader.NoteObject(instance=new SkeletonData(), source);
               source.SkipField(); continue;
              }
         }}
         // An empty message produces a new default object rather than null.
-        if((object)instance == null)
+        if(instance == null)
          ProtoReader.NoteObject(instance=new SkeletonData(), source);
         return instance;
     }
     private static void Write(Animation instance, ProtoWriter dest) {
-        if((object)instance.GetType()!=typeof(Animation)) TypeModel.ThrowUnexpectedSubtype(typeof(Animation), instance.GetType());
-        List<Timeline> tmpField0; do { tmpField0 = instance.timelines; if(tmpField0 == null) break; List<Timeline>.Enumerator en = tmpField0.GetEnumerator();
+        if(instance.GetType()!=typeof(Animation)) TypeModel.ThrowUnexpectedSubtype(typeof(Animation), instance.GetType());
+        List<Timeline> timelines; do { timelines = instance.timelines; if(timelines == null) break; List<Timeline>.Enumerator en = timelines.GetEnumerator();
         while(en.MoveNext()) { ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(en.Current, dest);
             Write(en.Current, dest); ProtoWriter.EndSubItem(token, dest); }} while(false);
         // A duration of exactly 0 is not written. Reading it back therefore depends on duration
         // being 0 when the field is absent. Negative and NaN values are written, because they are
         // not equal to 0F.
-        float tmpField; do { tmpField = instance.duration; if(tmpField == 0F) break; ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
-            ProtoWriter.WriteSingle(tmpField, dest); } while(false);
-        string tmpField1; do { tmpField1 = instance.name; if(tmpField1 == null) break; ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(tmpField1, dest); } while(false);
+        float duration; do { duration = instance.duration; if(duration == 0F) break; ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
+            ProtoWriter.WriteSingle(duration, dest); } while(false);
+        string name; do { name = instance.name; if(name == null) break; ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+            ProtoWriter.WriteString(name, dest); } while(false);
     }
     private static Animation Read(Animation instance, ProtoReader source) {
         int fieldNumber;
         while((fieldNumber = source.ReadFieldHeader()) > 0) { switch(fieldNumber) {
             case 1:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new Animation(), source);
-                 List<Timeline> tmp2 = instance.timelines, tmp3 = tmp2;
-                 if(tmp2==null) tmp2=new List<Timeline>();
-                 int num4 = source.FieldNumber;
+                 if(instance==null) ProtoReader.NoteObject(instance=new Animation(), source);
+                 List<Timeline> timelines = instance.timelines, original = timelines;
+                 if(timelines==null) timelines=new List<Timeline>();
+                 int field = source.FieldNumber;
                  do {
-                  ProtoBuf.SubItemToken num5 = ProtoReader.StartSubItem(source);
-                  Timeline tmp1 = Read((Timeline)null, source);
-                  ProtoReader.EndSubItem(num5, source);
-                  tmp2.Add(tmp1);
-                 } while(source.TryReadFieldHeader(num4));
-                 if((object)tmp2 != (object)tmp3) instance.timelines=tmp2;
+                  ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+                  Timeline item = Read((Timeline)null, source);
+                  ProtoReader.EndSubItem(token, source);
+                  timelines.Add(item);
+                 } while(source.TryReadFieldHeader(field));
+                 if(timelines != original) instance.timelines=timelines;
                 }
                 continue;
             case 2:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new Animation(), source);
+                 if(instance==null) ProtoReader.NoteObject(instance=new Animation(), source);
                  // The last occurrence wins if field 2 repeats.
-                 float tmp6 = source.ReadSingle();
-                 instance.duration=tmp6;
+                 instance.duration=source.ReadSingle();
                 }
                 continue;
             case 3:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new Animation(), source);
-                 string tmp0 = source.ReadString();
+                 if(instance==null) ProtoReader.NoteObject(instance=new Animation(), source);
+                 string name = source.ReadString();
                  // A null string from the reader never clears an existing name.
-                 if(tmp0!=null) instance.name=tmp0;
+                 if(name!=null) instance.name=name;
                 }
                 continue;
             default:
              {
-              if((object)instance==null) ProtoReader.NoteObject(instance=new Animation(), source);
+              if(instance==null) ProtoReader.NoteObject(instance=new Animation(), source);
               source.SkipField(); continue;
              }
         }}
-        if((object)instance == null)
+        if(instance == null)
          ProtoReader.NoteObject(instance=new Animation(), source);
         return instance;
     }
@@ -361,21 +360,21 @@ public sealed partial class SpineDataSerializer : TypeModel {
     }
     private static void Write(DrawOrderTimeline instance, ProtoWriter dest) {
         // Subclasses are rejected because only these two fields would be stored.
-        if((object)instance.GetType()!=typeof(DrawOrderTimeline)) TypeModel.ThrowUnexpectedSubtype(typeof(DrawOrderTimeline), instance.GetType());
+        if(instance.GetType()!=typeof(DrawOrderTimeline)) TypeModel.ThrowUnexpectedSubtype(typeof(DrawOrderTimeline), instance.GetType());
         // Frames are written packed: one length-delimited field 1 containing each float as 4 raw
         // bytes. For example, 3 frames give a 12-byte payload. A null array writes nothing, and an
         // empty array writes a zero-length block.
-        float[] tmpField; do { tmpField = instance.frames; if(tmpField == null) break; ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(tmpField, dest);
+        float[] frames; do { frames = instance.frames; if(frames == null) break; ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(frames, dest);
             ProtoWriter.SetPackedField(1, dest);
-            for(int tmp1 = 0; tmp1 < tmpField.Length; tmp1++) {
+            for(int i = 0; i < frames.Length; i++) {
                 ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
-                ProtoWriter.WriteSingle(tmpField[tmp1], dest);
+                ProtoWriter.WriteSingle(frames[i], dest);
             }
             ProtoWriter.EndSubItem(token, dest); } while(false);
         // Each draw-order entry is a nested container written as its own repeated field 2, in
         // order.
-        List<NestedIntContainer> tmpField0; do { tmpField0 = instance.drawOrderList; if(tmpField0 == null) break; List<NestedIntContainer>.Enumerator en = tmpField0.GetEnumerator();
+        List<NestedIntContainer> drawOrderList; do { drawOrderList = instance.drawOrderList; if(drawOrderList == null) break; List<NestedIntContainer>.Enumerator en = drawOrderList.GetEnumerator();
         while(en.MoveNext()) { ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
             ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(en.Current, dest);
             Write(en.Current, dest); ProtoWriter.EndSubItem(token, dest); }} while(false);
@@ -385,64 +384,64 @@ public sealed partial class SpineDataSerializer : TypeModel {
         while((fieldNumber = source.ReadFieldHeader()) > 0) { switch(fieldNumber) {
             case 1:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new DrawOrderTimeline(), source);
-                 float[] tmp22 = instance.frames;
-                 List<float> tmp23 = new List<float>();
+                 if(instance==null) ProtoReader.NoteObject(instance=new DrawOrderTimeline(), source);
+                 float[] frames = instance.frames;
+                 List<float> values = new List<float>();
                  // Both layouts are accepted. The packed form is one length-delimited block of
                  // 4-byte floats. The unpacked form is a run of repeated Fixed32 fields with the
                  // same number, collected by TryReadFieldHeader.
-                 if(source.WireType == WireType.String) { ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); while(ProtoReader.HasSubValue(WireType.Fixed32, source)) { tmp23.Add(source.ReadSingle()); } ProtoReader.EndSubItem(token, source); }  else { int num24 = source.FieldNumber;
+                 if(source.WireType == WireType.String) { ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); while(ProtoReader.HasSubValue(WireType.Fixed32, source)) { values.Add(source.ReadSingle()); } ProtoReader.EndSubItem(token, source); }  else { int field = source.FieldNumber;
                  do {
-                  tmp23.Add(source.ReadSingle());
-                 } while(source.TryReadFieldHeader(num24)); }
+                  values.Add(source.ReadSingle());
+                 } while(source.TryReadFieldHeader(field)); }
                  // Values read here are appended to any frames the instance already holds, never
                  // overwrite them. For example, 2 existing frames plus 3 read give a new array of
                  // 5, with the old values first.
-                 int oldLength = tmp22 == null ? 0 : tmp22.Length;
-                 float[] merged = new float[oldLength + tmp23.Count];
-                 if(oldLength != 0) tmp22.CopyTo(merged, 0);
-                 tmp23.CopyTo(merged, oldLength);
+                 int oldLength = frames == null ? 0 : frames.Length;
+                 float[] merged = new float[oldLength + values.Count];
+                 if(oldLength != 0) frames.CopyTo(merged, 0);
+                 values.CopyTo(merged, oldLength);
                  instance.frames=merged;
                 }
                 continue;
             case 2:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new DrawOrderTimeline(), source);
-                 List<NestedIntContainer> tmp26 = instance.drawOrderList, tmp27 = tmp26;
-                 if(tmp26==null) tmp26=new List<NestedIntContainer>();
-                 int num28 = source.FieldNumber;
+                 if(instance==null) ProtoReader.NoteObject(instance=new DrawOrderTimeline(), source);
+                 List<NestedIntContainer> drawOrderList = instance.drawOrderList, original = drawOrderList;
+                 if(drawOrderList==null) drawOrderList=new List<NestedIntContainer>();
+                 int field = source.FieldNumber;
                  do {
-                  ProtoBuf.SubItemToken num25 = ProtoReader.StartSubItem(source);
-                  NestedIntContainer tmp21 = Read((NestedIntContainer)null, source);
-                  ProtoReader.EndSubItem(num25, source);
-                  tmp26.Add(tmp21);
-                 } while(source.TryReadFieldHeader(num28));
+                  ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+                  NestedIntContainer item = Read((NestedIntContainer)null, source);
+                  ProtoReader.EndSubItem(token, source);
+                  drawOrderList.Add(item);
+                 } while(source.TryReadFieldHeader(field));
                  // Assigned back only when the list was newly created, since an existing list was
                  // extended in place.
-                 if((object)tmp26 != (object)tmp27) instance.drawOrderList=tmp26;
+                 if(drawOrderList != original) instance.drawOrderList=drawOrderList;
                 }
                 continue;
             default:
              {
-              if((object)instance==null) ProtoReader.NoteObject(instance=new DrawOrderTimeline(), source);
+              if(instance==null) ProtoReader.NoteObject(instance=new DrawOrderTimeline(), source);
               source.SkipField(); continue;
              }
         }}
-        if((object)instance == null)
+        if(instance == null)
          ProtoReader.NoteObject(instance=new DrawOrderTimeline(), source);
         return instance;
     }
     private static void Write(EventTimeline instance, ProtoWriter dest) {
-        if((object)instance.GetType()!=typeof(EventTimeline)) TypeModel.ThrowUnexpectedSubtype(typeof(EventTimeline), instance.GetType());
-        float[] tmpField; do { tmpField = instance.frames; if(tmpField == null) break; ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(tmpField, dest);
+        if(instance.GetType()!=typeof(EventTimeline)) TypeModel.ThrowUnexpectedSubtype(typeof(EventTimeline), instance.GetType());
+        float[] frames; do { frames = instance.frames; if(frames == null) break; ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(frames, dest);
             ProtoWriter.SetPackedField(1, dest);
-            for(int tmp5 = 0; tmp5 < tmpField.Length; tmp5++) {
+            for(int i = 0; i < frames.Length; i++) {
                 ProtoWriter.WriteFieldHeader(1, WireType.Fixed32, dest);
-                ProtoWriter.WriteSingle(tmpField[tmp5], dest);
+                ProtoWriter.WriteSingle(frames[i], dest);
             }
             ProtoWriter.EndSubItem(token, dest); } while(false);
-        List<Event> tmpField4; do { tmpField4 = instance.events; if(tmpField4 == null) break; List<Event>.Enumerator en = tmpField4.GetEnumerator();
+        List<Event> events; do { events = instance.events; if(events == null) break; List<Event>.Enumerator en = events.GetEnumerator();
         while(en.MoveNext()) { ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
             ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(en.Current, dest);
             Write(en.Current, dest); ProtoWriter.EndSubItem(token, dest); }} while(false);
@@ -452,48 +451,48 @@ public sealed partial class SpineDataSerializer : TypeModel {
         while((fieldNumber = source.ReadFieldHeader()) > 0) { switch(fieldNumber) {
             case 1:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new EventTimeline(), source);
-                 float[] tmp32 = instance.frames;
-                 List<float> tmp33 = new List<float>();
+                 if(instance==null) ProtoReader.NoteObject(instance=new EventTimeline(), source);
+                 float[] frames = instance.frames;
+                 List<float> values = new List<float>();
                  // Both the packed and the repeated unpacked layout are accepted, so data written
                  // either way loads.
-                 if(source.WireType == WireType.String) { ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); while(ProtoReader.HasSubValue(WireType.Fixed32, source)) { tmp33.Add(source.ReadSingle()); } ProtoReader.EndSubItem(token, source); }  else { int num34 = source.FieldNumber;
+                 if(source.WireType == WireType.String) { ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source); while(ProtoReader.HasSubValue(WireType.Fixed32, source)) { values.Add(source.ReadSingle()); } ProtoReader.EndSubItem(token, source); }  else { int field = source.FieldNumber;
                  do {
-                  tmp33.Add(source.ReadSingle());
-                 } while(source.TryReadFieldHeader(num34)); }
+                  values.Add(source.ReadSingle());
+                 } while(source.TryReadFieldHeader(field)); }
                  // New frames are appended after any the instance already holds. For example, 4
                  // existing plus 2 read give 6.
-                 int oldLength = tmp32 == null ? 0 : tmp32.Length;
-                 float[] merged = new float[oldLength + tmp33.Count];
-                 if(oldLength != 0) tmp32.CopyTo(merged, 0);
-                 tmp33.CopyTo(merged, oldLength);
+                 int oldLength = frames == null ? 0 : frames.Length;
+                 float[] merged = new float[oldLength + values.Count];
+                 if(oldLength != 0) frames.CopyTo(merged, 0);
+                 values.CopyTo(merged, oldLength);
                  instance.frames=merged;
                 }
                 continue;
             case 2:
                 {
-                 if((object)instance==null) ProtoReader.NoteObject(instance=new EventTimeline(), source);
-                 List<Event> tmp36 = instance.events, tmp37 = tmp36;
-                 if(tmp36==null) tmp36=new List<Event>();
-                 int num38 = source.FieldNumber;
+                 if(instance==null) ProtoReader.NoteObject(instance=new EventTimeline(), source);
+                 List<Event> events = instance.events, original = events;
+                 if(events==null) events=new List<Event>();
+                 int field = source.FieldNumber;
                  do {
-                  ProtoBuf.SubItemToken num35 = ProtoReader.StartSubItem(source);
-                  Event tmp31 = Read((Event)null, source);
-                  ProtoReader.EndSubItem(num35, source);
-                  tmp36.Add(tmp31);
-                 } while(source.TryReadFieldHeader(num38));
+                  ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+                  Event item = Read((Event)null, source);
+                  ProtoReader.EndSubItem(token, source);
+                  events.Add(item);
+                 } while(source.TryReadFieldHeader(field));
                  // Assigned back only when the list was newly created, since an existing list was
                  // extended in place.
-                 if((object)tmp36 != (object)tmp37) instance.events=tmp36;
+                 if(events != original) instance.events=events;
                 }
                 continue;
             default:
              {
-              if((object)instance==null) ProtoReader.NoteObject(instance=new EventTimeline(), source);
+              if(instance==null) ProtoReader.NoteObject(instance=new EventTimeline(), source);
               source.SkipField(); continue;
              }
         }}
-        if((object)instance == null)
+        if(instance == null)
          ProtoReader.NoteObject(instance=new EventTimeline(), source);
         return instance;
     }
