@@ -85,56 +85,56 @@ public sealed partial class SpineDataSerializer : ProtoBuf.Meta.TypeModel {
 					break;
 				case 23:
 					if (obj == null) { ProtoReader.NoteObject(obj = new Spine.RegionAttachment(), reader); }
-					System.Single[] oldField601 = obj.offset;
-					List<System.Single> newField601 = new List<System.Single>();
+					System.Single[] oldOffset = obj.offset;
+					List<System.Single> offsetValues = new List<System.Single>();
 					// A repeated float may arrive packed, as one length-delimited block, or
 					// unpacked, as one header per value. Both forms are accepted here, so data
 					// written either way loads.
 					if (reader.WireType == WireType.String) {
-						SubItemToken token601 = ProtoReader.StartSubItem(reader);
+						SubItemToken token = ProtoReader.StartSubItem(reader);
 						while (ProtoReader.HasSubValue(WireType.Fixed32, reader)) {
-							newField601.Add(reader.ReadSingle());
+							offsetValues.Add(reader.ReadSingle());
 						}
-						ProtoReader.EndSubItem(token601, reader);
+						ProtoReader.EndSubItem(token, reader);
 					} else {
 						int field = reader.FieldNumber;
 						// In the unpacked form the current header has already been consumed for
 						// the first value. TryReadFieldHeader keeps going only while the next
 						// header has the same field number, and leaves any other field for the
 						// outer loop.
-						do { newField601.Add(reader.ReadSingle()); } while (reader.TryReadFieldHeader(field));
+						do { offsetValues.Add(reader.ReadSingle()); } while (reader.TryReadFieldHeader(field));
 					}
-					int oldLength601 = oldField601 == null ? 0 : oldField601.Length;
+					int oldOffsetLength = oldOffset == null ? 0 : oldOffset.Length;
 					// Values are appended to what obj.offset already holds rather than replacing
 					// it, which is the protobuf merge rule for repeated fields. For example, 2
 					// existing plus 3 read gives a 5-element array. Several occurrences of field
 					// 23 therefore accumulate.
-					System.Single[] newLength601 = new System.Single[oldLength601 + newField601.Count];
-					if (oldLength601 != 0) { oldField601.CopyTo(newLength601, 0); }
-					newField601.CopyTo(newLength601, oldLength601);
-					if (newLength601 != null) { obj.offset = newLength601; }
+					System.Single[] mergedOffset = new System.Single[oldOffsetLength + offsetValues.Count];
+					if (oldOffsetLength != 0) { oldOffset.CopyTo(mergedOffset, 0); }
+					offsetValues.CopyTo(mergedOffset, oldOffsetLength);
+					if (mergedOffset != null) { obj.offset = mergedOffset; }
 					break;
 				case 24:
 					if (obj == null) { ProtoReader.NoteObject(obj = new Spine.RegionAttachment(), reader); }
-					System.Single[] oldField602 = obj.uvs;
-					List<System.Single> newField602 = new List<System.Single>();
+					System.Single[] oldUvs = obj.uvs;
+					List<System.Single> uvValues = new List<System.Single>();
 					if (reader.WireType == WireType.String) {
-						SubItemToken token602 = ProtoReader.StartSubItem(reader);
+						SubItemToken token = ProtoReader.StartSubItem(reader);
 						while (ProtoReader.HasSubValue(WireType.Fixed32, reader)) {
-							newField602.Add(reader.ReadSingle());
+							uvValues.Add(reader.ReadSingle());
 						}
-						ProtoReader.EndSubItem(token602, reader);
+						ProtoReader.EndSubItem(token, reader);
 					} else {
 						int field = reader.FieldNumber;
-						do { newField602.Add(reader.ReadSingle()); } while (reader.TryReadFieldHeader(field));
+						do { uvValues.Add(reader.ReadSingle()); } while (reader.TryReadFieldHeader(field));
 					}
 					// The uvs array merges the same way. An empty packed block still allocates a
 					// zero-length array, so a previously null uvs becomes empty, not null.
-					int oldLength602 = oldField602 == null ? 0 : oldField602.Length;
-					System.Single[] newLength602 = new System.Single[oldLength602 + newField602.Count];
-					if (oldLength602 != 0) { oldField602.CopyTo(newLength602, 0); }
-					newField602.CopyTo(newLength602, oldLength602);
-					if (newLength602 != null) { obj.uvs = newLength602; }
+					int oldUvsLength = oldUvs == null ? 0 : oldUvs.Length;
+					System.Single[] mergedUvs = new System.Single[oldUvsLength + uvValues.Count];
+					if (oldUvsLength != 0) { oldUvs.CopyTo(mergedUvs, 0); }
+					uvValues.CopyTo(mergedUvs, oldUvsLength);
+					if (mergedUvs != null) { obj.uvs = mergedUvs; }
 					break;
 				case 25:
 					if (obj == null) { ProtoReader.NoteObject(obj = new Spine.RegionAttachment(), reader); }
@@ -160,19 +160,19 @@ public sealed partial class SpineDataSerializer : ProtoBuf.Meta.TypeModel {
 					if (obj == null) { ProtoReader.NoteObject(obj = new Spine.RegionAttachment(), reader); }
 					// A null string keeps the current Path, so a missing or null value never
 					// clears it.
-					System.String newField603 = reader.ReadString();
-					if (newField603 != null) { obj.Path = newField603; }
+					System.String path = reader.ReadString();
+					if (path != null) { obj.Path = path; }
 					break;
 				case 30:
 					if (obj == null) { ProtoReader.NoteObject(obj = new Spine.RegionAttachment(), reader); }
-					Spine.AtlasRegion oldField604 = obj.RendererObject;
+					Spine.AtlasRegion oldRegion = obj.RendererObject;
 					// The nested AtlasRegion is read inside its own length-delimited sub-item and
 					// merged into any existing RendererObject. Its field numbers belong to the
 					// AtlasRegion message, not to this one.
-					SubItemToken token604 = ProtoReader.StartSubItem(reader);
-					Spine.AtlasRegion newField604 = Read(oldField604, reader);
-					ProtoReader.EndSubItem(token604, reader);
-					if (newField604 != null) { obj.RendererObject = newField604; }
+					SubItemToken regionToken = ProtoReader.StartSubItem(reader);
+					Spine.AtlasRegion region = Read(oldRegion, reader);
+					ProtoReader.EndSubItem(regionToken, reader);
+					if (region != null) { obj.RendererObject = region; }
 					break;
 				default:
 					if (obj == null) { ProtoReader.NoteObject(obj = new Spine.RegionAttachment(), reader); }
@@ -196,17 +196,16 @@ public sealed partial class SpineDataSerializer : ProtoBuf.Meta.TypeModel {
 		if (obj.GetType() != typeof(Spine.MeshAttachment)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Spine.MeshAttachment), obj.GetType());
 		Single[] vertices = obj.vertices;
 		if (vertices != null) {
-			Single[] vertexArray = vertices;
 			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
 			// Each float array is written packed: one length-delimited header, then raw Fixed32
 			// values with no per-item tags once SetPackedField is in effect. Four floats take 16
 			// bytes of payload plus the header and length.
-			SubItemToken token1 = ProtoWriter.StartSubItem(vertexArray, writer);
+			SubItemToken token1 = ProtoWriter.StartSubItem(vertices, writer);
 			ProtoWriter.SetPackedField(2, writer);
 			// A non-null but empty array still emits an empty packed block, which lets a reader
 			// tell empty from absent.
-			for (int i = 0; i < vertexArray.Length; i++) {
-				Single vertex = vertexArray[i];
+			for (int i = 0; i < vertices.Length; i++) {
+				Single vertex = vertices[i];
 				ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
 				ProtoWriter.WriteSingle(vertex, writer);
 			}
@@ -214,12 +213,11 @@ public sealed partial class SpineDataSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		Single[] uvs = obj.uvs;
 		if (uvs != null) {
-			Single[] uvArray = uvs;
 			ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
-			SubItemToken token2 = ProtoWriter.StartSubItem(uvArray, writer);
+			SubItemToken token2 = ProtoWriter.StartSubItem(uvs, writer);
 			ProtoWriter.SetPackedField(3, writer);
-			for (int i = 0; i < uvArray.Length; i++) {
-				Single uv = uvArray[i];
+			for (int i = 0; i < uvs.Length; i++) {
+				Single uv = uvs[i];
 				ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
 				ProtoWriter.WriteSingle(uv, writer);
 			}
@@ -227,12 +225,11 @@ public sealed partial class SpineDataSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		Single[] regionUVs = obj.regionUVs;
 		if (regionUVs != null) {
-			Single[] regionUVArray = regionUVs;
 			ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
-			SubItemToken token3 = ProtoWriter.StartSubItem(regionUVArray, writer);
+			SubItemToken token3 = ProtoWriter.StartSubItem(regionUVs, writer);
 			ProtoWriter.SetPackedField(4, writer);
-			for (int i = 0; i < regionUVArray.Length; i++) {
-				Single regionUV = regionUVArray[i];
+			for (int i = 0; i < regionUVs.Length; i++) {
+				Single regionUV = regionUVs[i];
 				ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
 				ProtoWriter.WriteSingle(regionUV, writer);
 			}
@@ -240,12 +237,11 @@ public sealed partial class SpineDataSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		Int32[] triangles = obj.triangles;
 		if (triangles != null) {
-			Int32[] triangleArray = triangles;
 			ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
-			SubItemToken token4 = ProtoWriter.StartSubItem(triangleArray, writer);
+			SubItemToken token4 = ProtoWriter.StartSubItem(triangles, writer);
 			ProtoWriter.SetPackedField(5, writer);
-			for (int i = 0; i < triangleArray.Length; i++) {
-				Int32 triangle = triangleArray[i];
+			for (int i = 0; i < triangles.Length; i++) {
+				Int32 triangle = triangles[i];
 				// Triangle indices are packed as varints, so small indices take a single byte
 				// each. Writing a negative Int32 this way costs 10 bytes.
 				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
@@ -354,12 +350,11 @@ public sealed partial class SpineDataSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		Int32[] edges = obj.Edges;
 		if (edges != null) {
-			Int32[] edgeArray = edges;
 			ProtoWriter.WriteFieldHeader(24, WireType.String, writer);
-			SubItemToken token6 = ProtoWriter.StartSubItem(edgeArray, writer);
+			SubItemToken token6 = ProtoWriter.StartSubItem(edges, writer);
 			ProtoWriter.SetPackedField(24, writer);
-			for (int i = 0; i < edgeArray.Length; i++) {
-				Int32 edge = edgeArray[i];
+			for (int i = 0; i < edges.Length; i++) {
+				Int32 edge = edges[i];
 				ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(edge, writer);
 			}
