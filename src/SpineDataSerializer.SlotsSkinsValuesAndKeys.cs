@@ -35,25 +35,25 @@ public sealed partial class SpineDataSerializer : global::ProtoBuf.Meta.TypeMode
         // Each colour channel is written only when it is not 0. A channel of exactly 0 is left
         // out, so on reading the object keeps whatever value it already holds for that channel.
         float valuer = obj.r;
-        if (valuer != (float)default(float))
+        if (valuer != default(float))
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
             global::ProtoBuf.ProtoWriter.WriteSingle(valuer, dest);
         }
         float valueg = obj.g;
-        if (valueg != (float)default(float))
+        if (valueg != default(float))
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Fixed32, dest);
             global::ProtoBuf.ProtoWriter.WriteSingle(valueg, dest);
         }
         float valueb = obj.b;
-        if (valueb != (float)default(float))
+        if (valueb != default(float))
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, dest);
             global::ProtoBuf.ProtoWriter.WriteSingle(valueb, dest);
         }
         float valuea = obj.a;
-        if (valuea != (float)default(float))
+        if (valuea != default(float))
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed32, dest);
             global::ProtoBuf.ProtoWriter.WriteSingle(valuea, dest);
@@ -235,19 +235,19 @@ public sealed partial class SpineDataSerializer : global::ProtoBuf.Meta.TypeMode
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
             global::ProtoBuf.ProtoWriter.WriteString(valuename, dest);
         }
-        global::System.Collections.Generic.Dictionary<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment> valueattachments = obj.attachments;
-        if (valueattachments != null)
+        global::System.Collections.Generic.Dictionary<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment> attachments = obj.attachments;
+        if (attachments != null)
         {
             // Entries go out in the dictionary's enumeration order. The reader does not depend on
             // that order, since each entry carries its own key.
-            foreach (var hintValue in valueattachments)
+            foreach (var entry in attachments)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
                 // A KeyValuePair is a struct with no identity, so no instance is handed to the
                 // writer for this sub-item.
-                global::ProtoBuf.SubItemToken scratchSubItemToken = global::ProtoBuf.ProtoWriter.StartSubItem(null, dest);
-                global::SpineDataSerializer.Write(hintValue, dest);
-                global::ProtoBuf.ProtoWriter.EndSubItem(scratchSubItemToken, dest);
+                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(null, dest);
+                global::SpineDataSerializer.Write(entry, dest);
+                global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
         }
         string valueUID = obj.UID;
@@ -290,30 +290,29 @@ public sealed partial class SpineDataSerializer : global::ProtoBuf.Meta.TypeMode
                 // If the Skin already holds a dictionary, entries are added to it in place, and an
                 // entry whose key it already holds replaces that attachment. Only a freshly created
                 // dictionary is assigned back to the field.
-                global::System.Collections.Generic.Dictionary<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment> objattachments_hintValue = obj.attachments;
-                global::System.Collections.Generic.Dictionary<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment> objattachments = objattachments_hintValue;
-                if (objattachments == null)
+                global::System.Collections.Generic.Dictionary<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment> original = obj.attachments;
+                global::System.Collections.Generic.Dictionary<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment> attachments = original;
+                if (attachments == null)
                 {
-                    objattachments = new global::System.Collections.Generic.Dictionary<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment>();
+                    attachments = new global::System.Collections.Generic.Dictionary<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment>();
                 }
                 // Remembers this field number so the loop keeps reading while the next header
                 // repeats it. A run of consecutive field-2 entries is read in one pass.
-                int objattachments_hintKey = source.FieldNumber;
+                int fieldNumber = source.FieldNumber;
                 do
                 {
-                    var hintValue = default(global::System.Collections.Generic.KeyValuePair<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment>);
-                    global::ProtoBuf.SubItemToken scratchSubItemToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                    hintValue = global::SpineDataSerializer.Read(hintValue, source);
-                    global::ProtoBuf.ProtoReader.EndSubItem(scratchSubItemToken, source);
-                    objattachments[hintValue.Key] = hintValue.Value;
-                } while (source.TryReadFieldHeader(objattachments_hintKey));
+                    var entry = default(global::System.Collections.Generic.KeyValuePair<global::System.Collections.Generic.KeyValuePair<int, string>, global::Spine.Attachment>);
+                    global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                    entry = global::SpineDataSerializer.Read(entry, source);
+                    global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                    attachments[entry.Key] = entry.Value;
+                } while (source.TryReadFieldHeader(fieldNumber));
                 // Equal references mean the existing dictionary was filled in place, so nothing
-                // needs assigning. A non-null result means a new dictionary was created and must
+                // needs assigning. Different references mean a new dictionary was created and must
                 // be stored on the Skin.
-                objattachments_hintValue = object.ReferenceEquals(objattachments_hintValue, objattachments) ? null : objattachments;
-                if (objattachments_hintValue != null)
+                if (!object.ReferenceEquals(original, attachments))
                 {
-                    obj.attachments = objattachments_hintValue;
+                    obj.attachments = attachments;
                 }
                 continue;
             }
@@ -878,23 +877,23 @@ public sealed partial class SpineDataSerializer : global::ProtoBuf.Meta.TypeMode
             {
             case 1:
             {
-                global::System.Collections.Generic.KeyValuePair<int, string> hintValue = objKey;
-                global::ProtoBuf.SubItemToken scratchSubItemToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                hintValue = global::SpineDataSerializer.Read(hintValue, source);
-                global::ProtoBuf.ProtoReader.EndSubItem(scratchSubItemToken, source);
-                objKey = hintValue;
+                global::System.Collections.Generic.KeyValuePair<int, string> key = objKey;
+                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                key = global::SpineDataSerializer.Read(key, source);
+                global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+                objKey = key;
                 break;
             }
             case 2:
             {
-                global::Spine.Attachment hintValue = objValue;
-                global::ProtoBuf.SubItemToken scratchSubItemToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                hintValue = global::SpineDataSerializer.Read(hintValue, source);
-                global::ProtoBuf.ProtoReader.EndSubItem(scratchSubItemToken, source);
+                global::Spine.Attachment attachment = objValue;
+                global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+                attachment = global::SpineDataSerializer.Read(attachment, source);
+                global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                 // A null result does not clear an attachment already held in objValue.
-                if (hintValue != null)
+                if (attachment != null)
                 {
-                    objValue = hintValue;
+                    objValue = attachment;
                 }
                 break;
             }
