@@ -26,23 +26,22 @@ public sealed partial class SpineDataSerializer : TypeModel
                     // Frames are merged, not replaced. Values read here are appended after any
                     // array obj already holds. For example, 3 existing frames plus 2 read values
                     // give a 5-element array.
-                    float[] oldSubMsgArr = obj.frames;
-                    float[] oldSubArr;
-                    System.Collections.Generic.List<float> tmp0 = new System.Collections.Generic.List<float>();
+                    float[] oldFrames = obj.frames;
+                    System.Collections.Generic.List<float> values = new System.Collections.Generic.List<float>();
                     // Repeated floats can arrive in two encodings. A non-String wire type means
                     // unpacked, with one header per value. A String wire type means packed, a
                     // single length-prefixed block of Fixed32 values. Both must be accepted so
                     // data from either kind of writer loads.
                     if (reader.WireType != global::ProtoBuf.WireType.String)
                     {
-                        int num = reader.FieldNumber;
+                        int field = reader.FieldNumber;
                         do
                         {
                             // The do/while consumes the value whose header is already read, then
                             // keeps going only while the next header has this same field number. A
                             // different field stops the loop and is left for the outer switch.
-                            tmp0.Add(reader.ReadSingle());
-                        } while (reader.TryReadFieldHeader(num));
+                            values.Add(reader.ReadSingle());
+                        } while (reader.TryReadFieldHeader(field));
                     }
                     else
                     {
@@ -50,29 +49,26 @@ public sealed partial class SpineDataSerializer : TypeModel
                         // HasSubValue reports false at the end of the length-prefixed block, so an
                         // empty packed block adds nothing.
                         while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Fixed32, reader))
-                            tmp0.Add(reader.ReadSingle());
+                            values.Add(reader.ReadSingle());
                         // EndSubItem must pair with StartSubItem so the reader resumes exactly
                         // after the packed block.
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
-                    oldSubArr = oldSubMsgArr;
-                    int oldSubMsgArrLnt;
+                    int oldLength;
                     // A null existing array counts as length 0, so the first occurrence of the
                     // field starts a fresh array.
-                    if (oldSubArr == null) oldSubMsgArrLnt = 0;
-                    else oldSubMsgArrLnt = oldSubArr.Length;
-                    int newSubMsgArrLnt = oldSubMsgArrLnt;
+                    if (oldFrames == null) oldLength = 0;
+                    else oldLength = oldFrames.Length;
                     // A new array is always allocated. The existing array is never grown in place,
                     // so other holders of the old reference do not see the appended values.
-                    float[] newSubArr = new float[oldSubMsgArrLnt + tmp0.Count];
-                    if (oldSubMsgArrLnt != 0) oldSubMsgArr.CopyTo(newSubArr, 0);
+                    float[] merged = new float[oldLength + values.Count];
+                    if (oldLength != 0) oldFrames.CopyTo(merged, 0);
                     // Read values go after the copied old ones. Their start index is the old
                     // length.
-                    tmp0.CopyTo(newSubArr, newSubMsgArrLnt);
-                    float[] value = newSubArr;
-                    // newSubArr is never null here, so frames is always replaced by the merged
+                    values.CopyTo(merged, oldLength);
+                    // merged is never null here, so frames is always replaced by the merged
                     // array when field 2 appears.
-                    if (value != null) obj.frames = value;
+                    if (merged != null) obj.frames = merged;
                     break;
                 default:
                     // Unknown field numbers are skipped rather than rejected, so data with extra
@@ -256,13 +252,13 @@ public sealed partial class SpineDataSerializer : TypeModel
         int objWidth = obj.width;
         // Width and height are omitted when 0. Negative values are still written, and as Int32
         // varints they take ten bytes.
-        if (objWidth != (int)0)
+        if (objWidth != 0)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(objWidth, writer);
         }
         int objHeight = obj.height;
-        if (objHeight != (int)0)
+        if (objHeight != 0)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(objHeight, writer);
@@ -280,9 +276,9 @@ public sealed partial class SpineDataSerializer : TypeModel
             {
                 case 1:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasPage(), reader);
-                    string tmp0 = reader.ReadString();
+                    string name = reader.ReadString();
                     // A null from ReadString would leave the existing name in place.
-                    if (tmp0 != null) obj.name = tmp0;
+                    if (name != null) obj.name = name;
                     break;
                 case 2:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasPage(), reader);
@@ -422,20 +418,18 @@ public sealed partial class SpineDataSerializer : TypeModel
                     break;
                 case 7:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasPage(), reader);
-                    string tmp1 = reader.ReadString();
-                    if (tmp1 != null) obj.materialName = tmp1;
+                    string materialName = reader.ReadString();
+                    if (materialName != null) obj.materialName = materialName;
                     break;
                 case 8:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasPage(), reader);
                     // Ints are assigned as read, with no range check. A zero is never written, but
                     // if one is received it overwrites the existing value.
-                    int nonOptWidth = reader.ReadInt32();
-                    obj.width = nonOptWidth;
+                    obj.width = reader.ReadInt32();
                     break;
                 case 9:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasPage(), reader);
-                    int nonOptHeight = reader.ReadInt32();
-                    obj.height = nonOptHeight;
+                    obj.height = reader.ReadInt32();
                     break;
                 default:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasPage(), reader);
@@ -462,9 +456,9 @@ public sealed partial class SpineDataSerializer : TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
             // StartSubItem and EndSubItem bracket the nested write so its length prefix covers
             // exactly the page's bytes.
-            var tmp0 = global::ProtoBuf.ProtoWriter.StartSubItem(objPage, writer);
-            Write((global::Spine.AtlasPage)objPage, writer);
-            global::ProtoBuf.ProtoWriter.EndSubItem(tmp0, writer);
+            var token = global::ProtoBuf.ProtoWriter.StartSubItem(objPage, writer);
+            Write(objPage, writer);
+            global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
         }
         string objName = obj.name;
         if (objName != null)
@@ -473,25 +467,25 @@ public sealed partial class SpineDataSerializer : TypeModel
             global::ProtoBuf.ProtoWriter.WriteString(objName, writer);
         }
         int objX = obj.x;
-        if (objX != (int)0)
+        if (objX != 0)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(objX, writer);
         }
         int objY = obj.y;
-        if (objY != (int)0)
+        if (objY != 0)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(objY, writer);
         }
         int objWidth = obj.width;
-        if (objWidth != (int)0)
+        if (objWidth != 0)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(objWidth, writer);
         }
         int objHeight = obj.height;
-        if (objHeight != (int)0)
+        if (objHeight != 0)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(objHeight, writer);
@@ -499,56 +493,56 @@ public sealed partial class SpineDataSerializer : TypeModel
         float objU = obj.u;
         // The float defaults are compared with !=, so both 0 and -0 are omitted and read back as
         // the instance's own value. NaN compares unequal and is written.
-        if (objU != (float)0)
+        if (objU != 0f)
         {
             // Floats use Fixed32, four bytes each. The reader's ReadSingle matches this.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(objU, writer);
         }
         float objV = obj.v;
-        if (objV != (float)0)
+        if (objV != 0f)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(objV, writer);
         }
         float objU2 = obj.u2;
-        if (objU2 != (float)0)
+        if (objU2 != 0f)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(objU2, writer);
         }
         float objV2 = obj.v2;
-        if (objV2 != (float)0)
+        if (objV2 != 0f)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(objV2, writer);
         }
         float objOffsetX = obj.offsetX;
-        if (objOffsetX != (float)0)
+        if (objOffsetX != 0f)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(objOffsetX, writer);
         }
         float objOffsetY = obj.offsetY;
-        if (objOffsetY != (float)0)
+        if (objOffsetY != 0f)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Fixed32, writer);
             global::ProtoBuf.ProtoWriter.WriteSingle(objOffsetY, writer);
         }
         int objOriginalWidth = obj.originalWidth;
-        if (objOriginalWidth != (int)0)
+        if (objOriginalWidth != 0)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(objOriginalWidth, writer);
         }
         int objOriginalHeight = obj.originalHeight;
-        if (objOriginalHeight != (int)0)
+        if (objOriginalHeight != 0)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(objOriginalHeight, writer);
         }
         int objIndex = obj.index;
-        if (objIndex != (int)0)
+        if (objIndex != 0)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(objIndex, writer);
@@ -598,158 +592,135 @@ public sealed partial class SpineDataSerializer : TypeModel
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
                     // The existing page is passed down so the nested fields merge into it. A new
                     // page is created only when the region has none.
-                    global::Spine.AtlasPage oldSubMsgObj = obj.page;
+                    global::Spine.AtlasPage oldPage = obj.page;
                     // The nested read must sit between StartSubItem and EndSubItem, so it stops at
                     // the page's length boundary instead of consuming the region's later fields.
-                    var tmp0 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                    global::Spine.AtlasPage newSubMsgObj = Read((global::Spine.AtlasPage)oldSubMsgObj, reader);
-                    global::ProtoBuf.ProtoReader.EndSubItem(tmp0, reader);
-                    global::Spine.AtlasPage value = newSubMsgObj;
+                    var pageToken = global::ProtoBuf.ProtoReader.StartSubItem(reader);
+                    global::Spine.AtlasPage page = Read(oldPage, reader);
+                    global::ProtoBuf.ProtoReader.EndSubItem(pageToken, reader);
                     // The Read call never returns null, so page is always set after field 1.
-                    if (value != null) obj.page = value;
+                    if (page != null) obj.page = page;
                     break;
                 case 2:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    string tmp1 = reader.ReadString();
-                    if (tmp1 != null) obj.name = tmp1;
+                    string name = reader.ReadString();
+                    if (name != null) obj.name = name;
                     break;
                 case 3:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    int nonOptX = reader.ReadInt32();
-                    obj.x = nonOptX;
+                    obj.x = reader.ReadInt32();
                     break;
                 case 4:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    int nonOptY = reader.ReadInt32();
-                    obj.y = nonOptY;
+                    obj.y = reader.ReadInt32();
                     break;
                 case 5:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    int nonOptWidth = reader.ReadInt32();
-                    obj.width = nonOptWidth;
+                    obj.width = reader.ReadInt32();
                     break;
                 case 6:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    int nonOptHeight = reader.ReadInt32();
-                    obj.height = nonOptHeight;
+                    obj.height = reader.ReadInt32();
                     break;
                 case 7:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    float nonOptU = reader.ReadSingle();
-                    obj.u = nonOptU;
+                    obj.u = reader.ReadSingle();
                     break;
                 case 8:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    float nonOptV = reader.ReadSingle();
-                    obj.v = nonOptV;
+                    obj.v = reader.ReadSingle();
                     break;
                 case 9:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    float nonOptU2 = reader.ReadSingle();
-                    obj.u2 = nonOptU2;
+                    obj.u2 = reader.ReadSingle();
                     break;
                 case 10:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    float nonOptV2 = reader.ReadSingle();
-                    obj.v2 = nonOptV2;
+                    obj.v2 = reader.ReadSingle();
                     break;
                 case 11:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    float nonOptOffsetX = reader.ReadSingle();
-                    obj.offsetX = nonOptOffsetX;
+                    obj.offsetX = reader.ReadSingle();
                     break;
                 case 12:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    float nonOptOffsetY = reader.ReadSingle();
-                    obj.offsetY = nonOptOffsetY;
+                    obj.offsetY = reader.ReadSingle();
                     break;
                 case 14:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    int nonOptOriginalWidth = reader.ReadInt32();
-                    obj.originalWidth = nonOptOriginalWidth;
+                    obj.originalWidth = reader.ReadInt32();
                     break;
                 case 15:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    int nonOptOriginalHeight = reader.ReadInt32();
-                    obj.originalHeight = nonOptOriginalHeight;
+                    obj.originalHeight = reader.ReadInt32();
                     break;
                 case 16:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
-                    int nonOptIndex = reader.ReadInt32();
-                    obj.index = nonOptIndex;
+                    obj.index = reader.ReadInt32();
                     break;
                 case 17:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
                     // ReadBoolean takes any non-zero varint as true.
-                    bool nonOptRotate = reader.ReadBoolean();
-                    obj.rotate = nonOptRotate;
+                    obj.rotate = reader.ReadBoolean();
                     break;
                 case 18:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
                     // Splits are merged like the frames above. Values read are appended after the
                     // existing array, so 2 existing plus 4 read give 6.
-                    int[] oldSubMsgDArr = obj.splits;
-                    int[] oldSubDArr;
-                    System.Collections.Generic.List<int> tmp2 = new System.Collections.Generic.List<int>();
+                    int[] oldSplits = obj.splits;
+                    System.Collections.Generic.List<int> splitValues = new System.Collections.Generic.List<int>();
                     // The wire type again selects between the unpacked and packed int encodings.
                     // Packed items are Variant here, not Fixed32.
                     if (reader.WireType != global::ProtoBuf.WireType.String)
                     {
-                        int num = reader.FieldNumber;
+                        int field = reader.FieldNumber;
                         do
                         {
-                            tmp2.Add(reader.ReadInt32());
-                        } while (reader.TryReadFieldHeader(num));
+                            splitValues.Add(reader.ReadInt32());
+                        } while (reader.TryReadFieldHeader(field));
                     }
                     else
                     {
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
-                            tmp2.Add(reader.ReadInt32());
+                            splitValues.Add(reader.ReadInt32());
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
-                    oldSubDArr = oldSubMsgDArr;
-                    int oldSubMsgDArrLnt;
-                    if (oldSubDArr == null) oldSubMsgDArrLnt = 0;
-                    else oldSubMsgDArrLnt = oldSubDArr.Length;
-                    int newSubMsgDArrLnt = oldSubMsgDArrLnt;
+                    int oldSplitsLength;
+                    if (oldSplits == null) oldSplitsLength = 0;
+                    else oldSplitsLength = oldSplits.Length;
                     // A new array is always allocated, and the old reference is left unchanged.
-                    int[] newSubDArr = new int[oldSubMsgDArrLnt + tmp2.Count];
-                    if (oldSubMsgDArrLnt != 0) oldSubMsgDArr.CopyTo(newSubDArr, 0);
-                    tmp2.CopyTo(newSubDArr, newSubMsgDArrLnt);
-                    int[] splits = newSubDArr;
+                    int[] splits = new int[oldSplitsLength + splitValues.Count];
+                    if (oldSplitsLength != 0) oldSplits.CopyTo(splits, 0);
+                    splitValues.CopyTo(splits, oldSplitsLength);
                     if (splits != null) obj.splits = splits;
                     break;
                 case 19:
                     if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::Spine.AtlasRegion(), reader);
                     // Pads use the same append-and-merge logic as splits.
-                    int[] oldSubMsgGArr = obj.pads;
-                    int[] oldSubGArr;
-                    System.Collections.Generic.List<int> tmp3 = new System.Collections.Generic.List<int>();
+                    int[] oldPads = obj.pads;
+                    System.Collections.Generic.List<int> padValues = new System.Collections.Generic.List<int>();
                     if (reader.WireType != global::ProtoBuf.WireType.String)
                     {
-                        int num = reader.FieldNumber;
+                        int field = reader.FieldNumber;
                         do
                         {
-                            tmp3.Add(reader.ReadInt32());
-                        } while (reader.TryReadFieldHeader(num));
+                            padValues.Add(reader.ReadInt32());
+                        } while (reader.TryReadFieldHeader(field));
                     }
                     else
                     {
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
-                            tmp3.Add(reader.ReadInt32());
+                            padValues.Add(reader.ReadInt32());
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
-                    oldSubGArr = oldSubMsgGArr;
-                    int oldSubMsgGArrLnt;
-                    if (oldSubGArr == null) oldSubMsgGArrLnt = 0;
-                    else oldSubMsgGArrLnt = oldSubGArr.Length;
-                    int newSubMsgGArrLnt = oldSubMsgGArrLnt;
-                    int[] newSubGArr = new int[oldSubMsgGArrLnt + tmp3.Count];
-                    if (oldSubMsgGArrLnt != 0) oldSubMsgGArr.CopyTo(newSubGArr, 0);
-                    tmp3.CopyTo(newSubGArr, newSubMsgGArrLnt);
-                    int[] pads = newSubGArr;
+                    int oldPadsLength;
+                    if (oldPads == null) oldPadsLength = 0;
+                    else oldPadsLength = oldPads.Length;
+                    int[] pads = new int[oldPadsLength + padValues.Count];
+                    if (oldPadsLength != 0) oldPads.CopyTo(pads, 0);
+                    padValues.CopyTo(pads, oldPadsLength);
                     if (pads != null) obj.pads = pads;
                     break;
                 default:
