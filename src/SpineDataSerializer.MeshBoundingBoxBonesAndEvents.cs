@@ -30,20 +30,20 @@ public sealed partial class SpineDataSerializer : TypeModel
                 // The existing array is captured so incoming values are appended to it rather than
                 // replacing it, in line with protobuf merge semantics for repeated fields.
                 float[] vertices = ivar.vertices;
-                List<float> value = new global::System.Collections.Generic.List<float>();
+                List<float> values = new global::System.Collections.Generic.List<float>();
                 // A length-delimited wire type means a packed block of floats. Any other wire type
                 // means one unpacked element per field header. Both encodings must be accepted
                 // because either may appear for the same repeated field.
                 if (reader.WireType == WireType.String)
                 {
-                    global::ProtoBuf.SubItemToken value2 = ProtoReader.StartSubItem(reader);
+                    global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
                     // Fixed32 is the expected element encoding, since floats are written as 4-byte
                     // values.
                     while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
                     {
-                        value.Add(reader.ReadSingle());
+                        values.Add(reader.ReadSingle());
                     }
-                    ProtoReader.EndSubItem(value2, reader);
+                    ProtoReader.EndSubItem(token, reader);
                 }
                 else
                 {
@@ -53,38 +53,35 @@ public sealed partial class SpineDataSerializer : TypeModel
                     // headers with the same field number.
                     do
                     {
-                        value.Add(reader.ReadSingle());
+                        values.Add(reader.ReadSingle());
                     }
                     while (reader.TryReadFieldHeader(fieldNumber));
                 }
-                float[] array = vertices;
-                int num2;
+                int oldLength;
                 if (vertices != null)
                 {
-                    num2 = array.Length;
+                    oldLength = vertices.Length;
                 }
                 else
                 {
-                    num2 = 0;
+                    oldLength = 0;
                 }
-                int num3 = num2;
                 // The merged length is the old length plus the new count. For example, 6 existing
                 // vertices and 4 read gives an array of 10 with the new values at index 6 to 9. A
                 // null existing array counts as length 0, so the result is just the read values.
-                float[] mergedVertices = new float[num2 + value.Count];
+                float[] mergedVertices = new float[oldLength + values.Count];
                 // CopyTo on the old array is guarded because vertices may be null when its length
                 // is 0.
-                if (num3 != 0)
+                if (oldLength != 0)
                 {
                     vertices.CopyTo(mergedVertices, 0);
                 }
-                value.CopyTo(mergedVertices, num3);
-                float[] value3 = mergedVertices;
+                values.CopyTo(mergedVertices, oldLength);
                 // The merged array is always non-null here, so this assignment always happens,
                 // even when zero elements were read.
-                if (value3 != null)
+                if (mergedVertices != null)
                 {
-                    ivar.vertices = value3;
+                    ivar.vertices = mergedVertices;
                 }
                 continue;
             }
@@ -99,42 +96,40 @@ public sealed partial class SpineDataSerializer : TypeModel
                 // The uvs field follows the same rule as vertices: packed or unpacked floats are
                 // appended to any existing array.
                 float[] uvs = ivar.uvs;
-                List<float> value4 = new global::System.Collections.Generic.List<float>();
+                List<float> values = new global::System.Collections.Generic.List<float>();
                 if (reader.WireType == WireType.String)
                 {
-                    global::ProtoBuf.SubItemToken value5 = ProtoReader.StartSubItem(reader);
+                    global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
                     while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
                     {
-                        value4.Add(reader.ReadSingle());
+                        values.Add(reader.ReadSingle());
                     }
-                    ProtoReader.EndSubItem(value5, reader);
+                    ProtoReader.EndSubItem(token, reader);
                 }
                 else
                 {
-                    int fieldNumber2 = reader.FieldNumber;
+                    int fieldNumber = reader.FieldNumber;
                     do
                     {
-                        value4.Add(reader.ReadSingle());
+                        values.Add(reader.ReadSingle());
                     }
-                    while (reader.TryReadFieldHeader(fieldNumber2));
+                    while (reader.TryReadFieldHeader(fieldNumber));
                 }
-                float[] array2 = uvs;
-                int num4;
+                int oldLength;
                 if (uvs != null)
                 {
-                    num4 = array2.Length;
+                    oldLength = uvs.Length;
                 }
                 else
                 {
-                    num4 = 0;
+                    oldLength = 0;
                 }
-                int num5 = num4;
-                float[] mergedUvs = new float[num4 + value4.Count];
-                if (num5 != 0)
+                float[] mergedUvs = new float[oldLength + values.Count];
+                if (oldLength != 0)
                 {
                     uvs.CopyTo(mergedUvs, 0);
                 }
-                value4.CopyTo(mergedUvs, num5);
+                values.CopyTo(mergedUvs, oldLength);
                 uvs = mergedUvs;
                 if (uvs != null)
                 {
@@ -152,46 +147,43 @@ public sealed partial class SpineDataSerializer : TypeModel
                 }
                 // The regionUVs field follows the same append rule as vertices.
                 float[] regionUVs = ivar.regionUVs;
-                List<float> value6 = new global::System.Collections.Generic.List<float>();
+                List<float> values = new global::System.Collections.Generic.List<float>();
                 if (reader.WireType == WireType.String)
                 {
-                    global::ProtoBuf.SubItemToken value7 = ProtoReader.StartSubItem(reader);
+                    global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
                     while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
                     {
-                        value6.Add(reader.ReadSingle());
+                        values.Add(reader.ReadSingle());
                     }
-                    ProtoReader.EndSubItem(value7, reader);
+                    ProtoReader.EndSubItem(token, reader);
                 }
                 else
                 {
-                    int fieldNumber3 = reader.FieldNumber;
+                    int fieldNumber = reader.FieldNumber;
                     do
                     {
-                        value6.Add(reader.ReadSingle());
+                        values.Add(reader.ReadSingle());
                     }
-                    while (reader.TryReadFieldHeader(fieldNumber3));
+                    while (reader.TryReadFieldHeader(fieldNumber));
                 }
-                float[] array3 = regionUVs;
-                int num6;
+                int oldLength;
                 if (regionUVs != null)
                 {
-                    num6 = array3.Length;
+                    oldLength = regionUVs.Length;
                 }
                 else
                 {
-                    num6 = 0;
+                    oldLength = 0;
                 }
-                int num7 = num6;
-                float[] mergedRegionUVs = new float[num6 + value6.Count];
-                if (num7 != 0)
+                float[] mergedRegionUVs = new float[oldLength + values.Count];
+                if (oldLength != 0)
                 {
                     regionUVs.CopyTo(mergedRegionUVs, 0);
                 }
-                value6.CopyTo(mergedRegionUVs, num7);
-                float[] regionUVsValue = mergedRegionUVs;
-                if (regionUVsValue != null)
+                values.CopyTo(mergedRegionUVs, oldLength);
+                if (mergedRegionUVs != null)
                 {
-                    ivar.regionUVs = regionUVsValue;
+                    ivar.regionUVs = mergedRegionUVs;
                 }
                 continue;
             }
@@ -206,50 +198,47 @@ public sealed partial class SpineDataSerializer : TypeModel
                 // The triangles field is read as varint int32 values. The packed test uses
                 // WireType.Variant instead of Fixed32.
                 int[] triangles = ivar.triangles;
-                List<int> value8 = new global::System.Collections.Generic.List<int>();
+                List<int> values = new global::System.Collections.Generic.List<int>();
                 if (reader.WireType == WireType.String)
                 {
-                    global::ProtoBuf.SubItemToken value9 = ProtoReader.StartSubItem(reader);
+                    global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
                     // Each packed triangle index is a varint, so elements take a variable number
                     // of bytes within the block.
                     while (ProtoReader.HasSubValue(WireType.Variant, reader))
                     {
-                        value8.Add(reader.ReadInt32());
+                        values.Add(reader.ReadInt32());
                     }
-                    ProtoReader.EndSubItem(value9, reader);
+                    ProtoReader.EndSubItem(token, reader);
                 }
                 else
                 {
-                    int fieldNumber4 = reader.FieldNumber;
+                    int fieldNumber = reader.FieldNumber;
                     do
                     {
-                        value8.Add(reader.ReadInt32());
+                        values.Add(reader.ReadInt32());
                     }
-                    while (reader.TryReadFieldHeader(fieldNumber4));
+                    while (reader.TryReadFieldHeader(fieldNumber));
                 }
-                int[] array4 = triangles;
-                int num8;
+                int oldLength;
                 if (triangles != null)
                 {
-                    num8 = array4.Length;
+                    oldLength = triangles.Length;
                 }
                 else
                 {
-                    num8 = 0;
+                    oldLength = 0;
                 }
-                int num9 = num8;
                 // The merged length works as for vertices. For example, 3 existing indices plus 6
                 // read gives 9.
-                int[] mergedTriangles = new int[num8 + value8.Count];
-                if (num9 != 0)
+                int[] mergedTriangles = new int[oldLength + values.Count];
+                if (oldLength != 0)
                 {
                     triangles.CopyTo(mergedTriangles, 0);
                 }
-                value8.CopyTo(mergedTriangles, num9);
-                int[] value10 = mergedTriangles;
-                if (value10 != null)
+                values.CopyTo(mergedTriangles, oldLength);
+                if (mergedTriangles != null)
                 {
-                    ivar.triangles = value10;
+                    ivar.triangles = mergedTriangles;
                 }
                 continue;
             }
@@ -326,9 +315,6 @@ public sealed partial class SpineDataSerializer : TypeModel
                 ivar.regionOriginalHeight = regionOriginalHeight;
                 continue;
             }
-            // num10 is shared scratch storage for the colour channels r, g, b and a in fields 12
-            // to 15.
-            float num10;
             if (num == 12)
             {
                 if (ivar == null)
@@ -337,8 +323,7 @@ public sealed partial class SpineDataSerializer : TypeModel
                     ProtoReader.NoteObject(meshAttachment11, reader);
                     ivar = meshAttachment11;
                 }
-                num10 = reader.ReadSingle();
-                ivar.r = num10;
+                ivar.r = reader.ReadSingle();
                 continue;
             }
             if (num == 13)
@@ -349,8 +334,7 @@ public sealed partial class SpineDataSerializer : TypeModel
                     ProtoReader.NoteObject(meshAttachment12, reader);
                     ivar = meshAttachment12;
                 }
-                num10 = reader.ReadSingle();
-                ivar.g = num10;
+                ivar.g = reader.ReadSingle();
                 continue;
             }
             if (num == 14)
@@ -361,8 +345,7 @@ public sealed partial class SpineDataSerializer : TypeModel
                     ProtoReader.NoteObject(meshAttachment13, reader);
                     ivar = meshAttachment13;
                 }
-                num10 = reader.ReadSingle();
-                ivar.b = num10;
+                ivar.b = reader.ReadSingle();
                 continue;
             }
             if (num == 15)
@@ -373,8 +356,7 @@ public sealed partial class SpineDataSerializer : TypeModel
                     ProtoReader.NoteObject(meshAttachment14, reader);
                     ivar = meshAttachment14;
                 }
-                num10 = reader.ReadSingle();
-                ivar.a = num10;
+                ivar.a = reader.ReadSingle();
                 continue;
             }
             if (num == 16)
@@ -407,14 +389,13 @@ public sealed partial class SpineDataSerializer : TypeModel
                 // StartSubItem/EndSubItem bound the nested message so its reader stops at the
                 // region's end. These calls must stay paired, or the outer stream position is
                 // corrupted.
-                global::ProtoBuf.SubItemToken value11 = ProtoReader.StartSubItem(reader);
+                global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
                 global::Spine.AtlasRegion readRegion = global::SpineDataSerializer.Read(rendererObject, reader);
-                ProtoReader.EndSubItem(value11, reader);
-                global::Spine.AtlasRegion value12 = readRegion;
-                if (value12 != null)
+                ProtoReader.EndSubItem(token, reader);
+                if (readRegion != null)
                 {
                     // Only a non-null result replaces the existing region.
-                    ivar.RendererObject = value12;
+                    ivar.RendererObject = readRegion;
                 }
                 continue;
             }
@@ -501,46 +482,43 @@ public sealed partial class SpineDataSerializer : TypeModel
                 // The Edges field is read as varint int32 values and appended to any existing
                 // array, like triangles.
                 int[] edges = ivar.Edges;
-                List<int> value13 = new global::System.Collections.Generic.List<int>();
+                List<int> values = new global::System.Collections.Generic.List<int>();
                 if (reader.WireType == WireType.String)
                 {
-                    global::ProtoBuf.SubItemToken value14 = ProtoReader.StartSubItem(reader);
+                    global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
                     while (ProtoReader.HasSubValue(WireType.Variant, reader))
                     {
-                        value13.Add(reader.ReadInt32());
+                        values.Add(reader.ReadInt32());
                     }
-                    ProtoReader.EndSubItem(value14, reader);
+                    ProtoReader.EndSubItem(token, reader);
                 }
                 else
                 {
-                    int fieldNumber5 = reader.FieldNumber;
+                    int fieldNumber = reader.FieldNumber;
                     do
                     {
-                        value13.Add(reader.ReadInt32());
+                        values.Add(reader.ReadInt32());
                     }
-                    while (reader.TryReadFieldHeader(fieldNumber5));
+                    while (reader.TryReadFieldHeader(fieldNumber));
                 }
-                int[] array5 = edges;
-                int num11;
+                int oldLength;
                 if (edges != null)
                 {
-                    num11 = array5.Length;
+                    oldLength = edges.Length;
                 }
                 else
                 {
-                    num11 = 0;
+                    oldLength = 0;
                 }
-                int num12 = num11;
-                int[] mergedEdges = new int[num11 + value13.Count];
-                if (num12 != 0)
+                int[] mergedEdges = new int[oldLength + values.Count];
+                if (oldLength != 0)
                 {
                     edges.CopyTo(mergedEdges, 0);
                 }
-                value13.CopyTo(mergedEdges, num12);
-                int[] value15 = mergedEdges;
-                if (value15 != null)
+                values.CopyTo(mergedEdges, oldLength);
+                if (mergedEdges != null)
                 {
-                    ivar.Edges = value15;
+                    ivar.Edges = mergedEdges;
                 }
                 continue;
             }
@@ -605,18 +583,17 @@ public sealed partial class SpineDataSerializer : TypeModel
         {
             // Vertices are written packed: one length-delimited field 2 holding all floats.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
-            float[] array = vertices;
-            global::ProtoBuf.SubItemToken value = ProtoWriter.StartSubItem(array, writer);
+            global::ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(vertices, writer);
             // SetPackedField makes the per-element headers below emit only the raw 4-byte values
             // inside the packed block, not repeated tags.
             ProtoWriter.SetPackedField(2, writer);
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < vertices.Length; i++)
             {
-                float value2 = array[i];
+                float vertex = vertices[i];
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-                ProtoWriter.WriteSingle(value2, writer);
+                ProtoWriter.WriteSingle(vertex, writer);
             }
-            ProtoWriter.EndSubItem(value, writer);
+            ProtoWriter.EndSubItem(token, writer);
         }
     }
 
@@ -638,46 +615,43 @@ public sealed partial class SpineDataSerializer : TypeModel
                     ivar = boundingBoxAttachment;
                 }
                 float[] vertices = ivar.vertices;
-                List<float> value = new global::System.Collections.Generic.List<float>();
+                List<float> values = new global::System.Collections.Generic.List<float>();
                 if (reader.WireType == WireType.String)
                 {
-                    global::ProtoBuf.SubItemToken value2 = ProtoReader.StartSubItem(reader);
+                    global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
                     while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
                     {
-                        value.Add(reader.ReadSingle());
+                        values.Add(reader.ReadSingle());
                     }
-                    ProtoReader.EndSubItem(value2, reader);
+                    ProtoReader.EndSubItem(token, reader);
                 }
                 else
                 {
                     int fieldNumber = reader.FieldNumber;
                     do
                     {
-                        value.Add(reader.ReadSingle());
+                        values.Add(reader.ReadSingle());
                     }
                     while (reader.TryReadFieldHeader(fieldNumber));
                 }
-                float[] array = vertices;
-                int num2;
+                int oldLength;
                 if (vertices != null)
                 {
-                    num2 = array.Length;
+                    oldLength = vertices.Length;
                 }
                 else
                 {
-                    num2 = 0;
+                    oldLength = 0;
                 }
-                int num3 = num2;
-                float[] mergedVertices = new float[num2 + value.Count];
-                if (num3 != 0)
+                float[] mergedVertices = new float[oldLength + values.Count];
+                if (oldLength != 0)
                 {
                     vertices.CopyTo(mergedVertices, 0);
                 }
-                value.CopyTo(mergedVertices, num3);
-                float[] value3 = mergedVertices;
-                if (value3 != null)
+                values.CopyTo(mergedVertices, oldLength);
+                if (mergedVertices != null)
                 {
-                    ivar.vertices = value3;
+                    ivar.vertices = mergedVertices;
                 }
                 continue;
             }
@@ -965,9 +939,9 @@ public sealed partial class SpineDataSerializer : TypeModel
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
             // StartSubItem reserves a length prefix that EndSubItem fills in after the nested data
             // is written.
-            global::ProtoBuf.SubItemToken value = ProtoWriter.StartSubItem(data, writer);
+            global::ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(data, writer);
             global::SpineDataSerializer.Write(data, writer);
-            ProtoWriter.EndSubItem(value, writer);
+            ProtoWriter.EndSubItem(token, writer);
         }
         int @int = ent.Int;
         if (@int != 0)
@@ -1007,15 +981,14 @@ public sealed partial class SpineDataSerializer : TypeModel
                     ivar = @event;
                 }
                 global::Spine.EventData data = ivar.Data;
-                global::ProtoBuf.SubItemToken value = ProtoReader.StartSubItem(reader);
+                global::ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(reader);
                 global::Spine.EventData readData = global::SpineDataSerializer.Read(data, reader);
-                ProtoReader.EndSubItem(value, reader);
-                global::Spine.EventData value2 = readData;
-                if (value2 != null)
+                ProtoReader.EndSubItem(token, reader);
+                if (readData != null)
                 {
                     // A non-null Data read from the stream replaces the existing reference, which
                     // is the same object it was merged into whenever one existed.
-                    ivar.Data = value2;
+                    ivar.Data = readData;
                 }
                 continue;
             }
