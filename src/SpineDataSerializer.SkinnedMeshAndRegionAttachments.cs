@@ -196,8 +196,8 @@ public sealed partial class SpineDataSerializer : TypeModel {
                     if (instance == null) { instance = new Spine.SkinnedMeshAttachment(); ProtoReader.NoteObject(instance, source); }
                     // A null string leaves Path unchanged, so an existing Path is never cleared by
                     // reading.
-                    string newRef4 = source.ReadString();
-                    if (newRef4 != null) instance.Path = newRef4;
+                    string path = source.ReadString();
+                    if (path != null) instance.Path = path;
                     continue;
                 case 18:
                     if (instance == null) { instance = new Spine.SkinnedMeshAttachment(); ProtoReader.NoteObject(instance, source); }
@@ -205,10 +205,10 @@ public sealed partial class SpineDataSerializer : TypeModel {
                     // to the AtlasRegion reader so its fields can be merged in place. The start
                     // and end sub-item calls bound that reader to the nested length, so it stops
                     // without consuming the outer message's remaining fields.
-                    Spine.AtlasRegion oldItem6 = instance.RendererObject; SubItemToken tok1 = ProtoReader.StartSubItem(source);
-                    Spine.AtlasRegion newItem7 = Read(oldItem6, source); ProtoReader.EndSubItem(tok1, source);
+                    Spine.AtlasRegion oldRegion = instance.RendererObject; SubItemToken tok1 = ProtoReader.StartSubItem(source);
+                    Spine.AtlasRegion region = Read(oldRegion, source); ProtoReader.EndSubItem(tok1, source);
                     // A null result leaves the current RendererObject in place.
-                    Spine.AtlasRegion newRef7 = newItem7; if (newRef7 != null) instance.RendererObject = newRef7;
+                    if (region != null) instance.RendererObject = region;
                     continue;
                 case 19:
                     if (instance == null) { instance = new Spine.SkinnedMeshAttachment(); ProtoReader.NoteObject(instance, source); }
@@ -348,28 +348,28 @@ public sealed partial class SpineDataSerializer : TypeModel {
         }
         // A null offset writes nothing, but an empty array still writes field 23 with a
         // zero-length block. Readers that append will therefore see no elements either way.
-        float[] arr = instance.offset;
-        if (arr != null) {
-            float[] arrVal2 = arr; ProtoWriter.WriteFieldHeader(23, WireType.String, dest);
-            SubItemToken token1 = ProtoWriter.StartSubItem(arrVal2, dest);
+        float[] offset = instance.offset;
+        if (offset != null) {
+            ProtoWriter.WriteFieldHeader(23, WireType.String, dest);
+            SubItemToken token1 = ProtoWriter.StartSubItem(offset, dest);
             // SetPackedField makes the per-element headers inside the loop be suppressed, so the
             // output is one length-delimited block of raw 4-byte floats. For an 8-element array
             // the payload is 32 bytes.
             ProtoWriter.SetPackedField(23, dest);
-            for (int x = 0; x < arrVal2.Length; x++) {
-                float rpt1 = arrVal2[x];
-                ProtoWriter.WriteFieldHeader(23, WireType.Fixed32, dest); ProtoWriter.WriteSingle(rpt1, dest);
+            for (int i = 0; i < offset.Length; i++) {
+                float value = offset[i];
+                ProtoWriter.WriteFieldHeader(23, WireType.Fixed32, dest); ProtoWriter.WriteSingle(value, dest);
             } ProtoWriter.EndSubItem(token1, dest);
         }
-        float[] arr1 = instance.uvs;
-        if (arr1 != null) {
-            float[] arrVal3 = arr1; ProtoWriter.WriteFieldHeader(24, WireType.String, dest);
+        float[] uvs = instance.uvs;
+        if (uvs != null) {
+            ProtoWriter.WriteFieldHeader(24, WireType.String, dest);
             // The UVs use the same packed layout as the offset, under field 24.
-            SubItemToken token2 = ProtoWriter.StartSubItem(arrVal3, dest);
+            SubItemToken token2 = ProtoWriter.StartSubItem(uvs, dest);
             ProtoWriter.SetPackedField(24, dest);
-            for (int x = 0; x < arrVal3.Length; x++) {
-                float rpt2 = arrVal3[x];
-                ProtoWriter.WriteFieldHeader(24, WireType.Fixed32, dest); ProtoWriter.WriteSingle(rpt2, dest);
+            for (int i = 0; i < uvs.Length; i++) {
+                float uv = uvs[i];
+                ProtoWriter.WriteFieldHeader(24, WireType.Fixed32, dest); ProtoWriter.WriteSingle(uv, dest);
             } ProtoWriter.EndSubItem(token2, dest);
         }
         float val13 = instance.r;
