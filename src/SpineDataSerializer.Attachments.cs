@@ -11,7 +11,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
     private static void Write(global::Spine.Attachment attachment, ProtoBuf.ProtoWriter writer) {
         global::Spine.BoundingBoxAttachment boundingBox;
         SubItemToken token;
-        boundingBox = (global::Spine.BoundingBoxAttachment) (attachment as global::Spine.BoundingBoxAttachment);
+        boundingBox = attachment as global::Spine.BoundingBoxAttachment;
         // The type tests run in a fixed order and the first match wins, so a class deriving from
         // more than one of these kinds is written under whichever test comes first.
         if (((object) attachment) is global::Spine.BoundingBoxAttachment) {
@@ -21,7 +21,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
             ProtoWriter.EndSubItem(token, writer);
         } else {
             global::Spine.MeshAttachment mesh;
-            mesh = (global::Spine.MeshAttachment) (attachment as global::Spine.MeshAttachment);
+            mesh = attachment as global::Spine.MeshAttachment;
             if (((object) attachment) is global::Spine.MeshAttachment) {
                 ProtoWriter.WriteFieldHeader(101, WireType.String, writer);
                 token = ProtoWriter.StartSubItem(null, writer);
@@ -29,7 +29,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                 ProtoWriter.EndSubItem(token, writer);
             } else {
                 global::Spine.RegionAttachment region;
-                region = (global::Spine.RegionAttachment) (attachment as global::Spine.RegionAttachment);
+                region = attachment as global::Spine.RegionAttachment;
                 if (((object) attachment) is global::Spine.RegionAttachment) {
                     ProtoWriter.WriteFieldHeader(102, WireType.String, writer);
                     token = ProtoWriter.StartSubItem(null, writer);
@@ -37,7 +37,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                     ProtoWriter.EndSubItem(token, writer);
                 } else {
                     global::Spine.SkinnedMeshAttachment skinnedMesh;
-                    skinnedMesh = (global::Spine.SkinnedMeshAttachment) (attachment as global::Spine.SkinnedMeshAttachment);
+                    skinnedMesh = attachment as global::Spine.SkinnedMeshAttachment;
                     if (((object) attachment) is global::Spine.SkinnedMeshAttachment) {
                         ProtoWriter.WriteFieldHeader(103, WireType.String, writer);
                         token = ProtoWriter.StartSubItem(null, writer);
@@ -52,10 +52,10 @@ public sealed partial class SpineDataSerializer : TypeModel {
         // Name is written after the subtype body. A null name writes no field, so it reads back as
         // whatever the created object holds by default.
         string name;
-        name = (string) attachment.Name;
+        name = attachment.Name;
         if (name != null) {
             ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-            ProtoWriter.WriteString((string) name, writer);
+            ProtoWriter.WriteString(name, writer);
         }
     }
     /// <summary>
@@ -163,7 +163,7 @@ public sealed partial class SpineDataSerializer : TypeModel {
                     TypeModel.ThrowCannotCreateInstance(typeof(global::Spine.Attachment));
                     attachment = null;
                 }
-                name = (string) reader.ReadString();
+                name = reader.ReadString();
                 // A null string from the reader leaves the existing name unchanged.
                 if (name != null) attachment.Name = name;
             }
